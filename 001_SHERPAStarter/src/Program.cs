@@ -9,7 +9,7 @@ namespace SHERPA_Starter
             System.Diagnostics.ProcessStartInfo Info = new System.Diagnostics.ProcessStartInfo();
             Info.CreateNoWindow = true;
             Info.UseShellExecute = false;
-            Info.FileName = ".\\sherpa\\sherpa.exe";
+            Info.FileName = System.IO.Path.GetFullPath(".\\SHERPA\\SHERPA.exe");
             Info.WindowStyle = System.Diagnostics.ProcessWindowStyle.Normal;
             Info.Arguments = "";
             Info.WorkingDirectory = ".\\SHERPA";
