@@ -4,7 +4,7 @@ namespace SHERPA
     /// Static class that holds any settings from the Dialog Window (settings_form)
     /// Provides access to the settings throughout the application
     /// </summary>
-    public static class Config
+    public static partial class Config
     {
         /// <summary>
         /// Read-only here: these getters have no setter, so such values change only through
@@ -24,9 +24,6 @@ namespace SHERPA
         /// maximum keep whatever order callers give them.
         /// </summary>
         public static int MaxAreaForDetection { get { return Properties.Settings.Default.MaxAreaForDetection; } set { Properties.Settings.Default.MaxAreaForDetection = value; } }
-
-        // Format handing of doubles:
-        public static System.Globalization.CultureInfo Culture { get { return System.Globalization.CultureInfo.CreateSpecificCulture(Properties.Settings.Default.Culture); } }
 
         // Export directory for datafiles (in Trackfile subfolder):
         public static string DataExportFolder { get { return Properties.Settings.Default.DataExportFolder; } set { Properties.Settings.Default.DataExportFolder = value; } }
@@ -63,16 +60,6 @@ namespace SHERPA
         public static bool OnlyAccept8Bit { get { return Properties.Settings.Default.OnlyAccept8Bit; } }
 
         public static bool OnlyAcceptLZWTIFFImages { get { return Properties.Settings.Default.OnlyAcceptLZWTIFFImages; } }
-
-        /// <summary>
-        /// Written by the EnterEFDSettings dialog. Contours need at least twice this many points,
-        /// e.g. 30 harmonics need 60 contour points.
-        /// </summary>
-        public static int NumberOfFrequenciesForEFD
-        {
-            get { return Properties.Settings.Default.NumberOfFrequenciesForEFD; }
-            set { Properties.Settings.Default.NumberOfFrequenciesForEFD = value; }
-        }
 
         /// <summary>
         /// Get and Set the language

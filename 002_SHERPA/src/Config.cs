@@ -9,7 +9,7 @@ namespace SHERPA
     /// Holds every user setting as static state, so there is one shared set per process.
     /// setToDefaults, writeConfig and readConfig all work on this same set.
     /// </summary>
-    public static class Config
+    public static partial class Config
     {
         public enum ImageTypes
         {
@@ -48,6 +48,7 @@ namespace SHERPA
         private static System.Globalization.CultureInfo _cultureInfo = new System.Globalization.CultureInfo("");
         private static bool _showQuickStartGuide;
         private static ImageTypes _imageType;
+        private static int _topHatSize;
         // fields related to Segmentation tab
         private static int _cannyThresholdTraceEdges;
         private static int _cannyThresholdStartEdges;
@@ -149,6 +150,7 @@ namespace SHERPA
 
             // all segmentation settings
             ImageType = ImageTypes.Brightfield;
+            TopHatSize = 0;
             // default values for Canny
             CannyThresholdStartEdges = 125;
             CannyThresholdTraceEdges = 25;
@@ -270,6 +272,7 @@ namespace SHERPA
 
                 // all segmentation settings
                 writer.WriteElementString("ImageType", ImageType.ToString());
+                writer.WriteElementString("TopHatSize", TopHatSize.ToString());
 
                 // things releated to Canny
                 writer.WriteElementString("CannyThresholdStartEdges", CannyThresholdStartEdges.ToString());
@@ -438,6 +441,11 @@ namespace SHERPA
                                         break;
                                 }
                                 break;
+
+                            case "TopHatSize":
+                                TopHatSize = Convert.ToInt32(textReader.ReadString());
+                                break;
+
                             // things related to Canny
                             case "CannyThresholdStartEdges":
                                 CannyThresholdStartEdges = Convert.ToInt32(textReader.ReadString());
@@ -789,6 +797,8 @@ namespace SHERPA
         public static bool ShowQuickStartGuide { get { return _showQuickStartGuide; } set { _showQuickStartGuide = value; } }
 
         public static ImageTypes ImageType { get { return _imageType; } set { _imageType = value; } }
+
+        public static int TopHatSize { get { return _topHatSize; } set { _topHatSize = value; } }
 
         public static int CannyThresholdStartEdges { get { return _cannyThresholdTraceEdges; } set { _cannyThresholdTraceEdges = value; } }
         public static int CannyThresholdTraceEdges { get { return _cannyThresholdStartEdges; } set { _cannyThresholdStartEdges = value; } }
