@@ -200,8 +200,9 @@ namespace SHERPA
 			currentPerimeter = _contour.Perimeter;
 
             // Spacing along the perimeter between resampled points, e.g. perimeter 200 and 40
-            // points give one point every 5 pixels.
-            currentDist = currentPerimeter / numberOfPoints;
+            // points give one point every 5 pixels. The first point is the start point (length 0),
+            // otherwise the last of the numberOfPoints is never reached and stays (0,0).
+            currentDist = 0;
             for (int i = 0; i < expandedContourPoints.Length; i++)
             {
                 if (i == 0)
@@ -232,8 +233,7 @@ namespace SHERPA
                     count++;
                     currentDist += currentPerimeter / numberOfPoints;
                 }
-                // Length is added after the test, so the first point (length 0) is taken only when
-                // the spacing is not positive.
+                // Length is added after the test, so the first point (length 0) is the start point.
                 currentLengthPerimeter += dt;
             }
             _pointsNormalizedContour = normalizedContour;

@@ -105,6 +105,7 @@ namespace SHERPA
                 Config.ContourSmoothedPerimeterRatioMin = Segmentation.ContourSmoothedPerimeterRatioMin;
                 Config.ContourSmoothedPerimeterSigma = Segmentation.ContourSmoothedPerimeterSigma;
                 Config.ContourCompactnessMatchMin = Segmentation.ContourCompactnessMatchMin;
+                Config.ContourFormFactorMin = Segmentation.ContourFormFactorMin;
             }
         }
 
@@ -321,6 +322,9 @@ namespace SHERPA
         /// </summary>
         private async void contoursStartAnalyzing()
         {
+            // the values now in the textboxes decide whether the cached contours can be reused
+            readContourAnalyzigSettingsFromTextboxes();
+
             // get segmentation method from menu
             getSegmentationMethodsFromMenuStrip();
 
@@ -382,6 +386,8 @@ namespace SHERPA
                     _forceConvexityForAnalysisHasChanged = false;
                     _useConvexityForAnalysis = checkBoxUseConvexityForContourAnalysis.Checked;
 
+                    // Force Convexity decides which templates may be the best match.
+                    DataHandling.recalculateContourMatches(contourDataList, templateDataList, progressBarContours);
                     repopulateContourDataGridviewDueToQualityParameters();
                 }
                 else
@@ -394,21 +400,15 @@ namespace SHERPA
             }
             else
             {
-                enableControlsOnContourTab(false);
-
                 // Records the top-hat size used for this run; the RATS branch compares against it
                 // next time.
                 Segmentation.TopHatSize = Config.TopHatSize;
 
-                // A fresh list is created before the workers start, since they fill it.
-                contourDataList = new List<DataHandling.ContourData>();
+                // A fresh list replaces the cached contours before the analysis fills a new one.
+                contourDataList = new List<ContourDataItem>();
 
-                // Each worker runs its own part of the analysis; the controls are re-enabled
-                // elsewhere, when the work finishes.
-                foreach (var ibx in backgroundWorkersContourAnalysing)
-                {
-                    ibx.RunWorkerAsync();
-                }
+                // doContourAnalysis locks the controls, runs the analysis and re-enables them.
+                doContourAnalysis(true);
             }
         }
         
