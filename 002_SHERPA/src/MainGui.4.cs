@@ -207,6 +207,7 @@ namespace SHERPA
         private static bool _useConvexityForAnalysis = false;
 
         private static bool _forceConvexityForAnalysis = false;
+        public static bool ForceConvexityForAnalysis { get { return _forceConvexityForAnalysis; } }
 
         private static bool _forceConvexityForAnalysisHasChanged = false;
 

@@ -612,7 +612,7 @@ namespace SHERPA
                 _contour.Draw(templateimgBoard, new Bgr(Color.Red), new Bgr(Color.Red), 0, -1, new Point(0, 0));
                 using (MemStorage storage = new MemStorage())
                 {
-                    EditContour editContourForm = new EditContour(_contour.GetEmguCVContour(storage), _originalImage);
+                    EditContour editContourForm = new EditContour(_contour.GetEmguCVContour(storage), _originalImage, _topLeftEdge);
                     if (editContourForm.ShowDialog() == DialogResult.OK)
                     {
                         // After an edit, every derived value is recomputed in this order. Basic
