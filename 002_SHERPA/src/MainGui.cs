@@ -136,7 +136,7 @@ namespace SHERPA
         /// </summary>
         private async void loadTemplateFiles(FileSelector.SelectionModes selectionMode)
         {
-            FileSelector fileselectorTemplateData = new FileSelector(FileSelector.ClientTypes.templatedata);
+            FileSelector fileselectorTemplateData = new FileSelector(FileSelector.DataTypes.template);
             switch (selectionMode)
             {
                 case FileSelector.SelectionModes.files:
@@ -168,6 +168,7 @@ namespace SHERPA
                 });
 
                 toolStripStatusLabelMainGui.Text = "Loading template data, please look at the progress bar.";
+                progressBarTemplateData.Visible = true;
                 this.Refresh();
                 // 4096 is passed to the EFD calculation as-is. A false result means the cts token
                 // cancelled the run, and the status then reports how many templates remain in the
@@ -182,6 +183,7 @@ namespace SHERPA
                         templateDataList.Count, fileselectorTemplateData.FileNames.Length);
                 }
                 
+                progressBarTemplateData.Visible = false;
                 DataHandling.populateTemplateDataGridView(dataGridViewTemplateData, templateDataList);
                 // The handlers are added again here after being removed above. Adding without the
                 // earlier removal would register them twice, and each edit would then be handled
@@ -218,6 +220,29 @@ namespace SHERPA
                 e.SortResult = templateDataList[RowIndex1].FilePath.CompareTo(templateDataList[RowIndex2].FilePath);
             }
             e.Handled = true;
+        }
+
+        /// <summary>
+        /// Commits a click on the "Template is convex" check box at once, so CellValueChanged
+        /// follows without leaving the cell.
+        /// </summary>
+        private void dataGridViewTemplateData_CurrentCellDirtyStateChanged(object sender, EventArgs e)
+        {
+            if (dataGridViewTemplateData.IsCurrentCellDirty)
+                dataGridViewTemplateData.CommitEdit(DataGridViewDataErrorContexts.Commit);
+        }
+
+        /// <summary>
+        /// The user's choice in the "Template is convex" column is stored in the template, as
+        /// matching with Force Convexity skips non-convex templates.
+        /// </summary>
+        private void dataGridViewTemplateData_CellValueChanged(object sender, DataGridViewCellEventArgs e)
+        {
+            if (e.RowIndex < 0 || e.ColumnIndex != dataGridViewTemplateData.Columns["TemplateIsConvex"].Index)
+                return;
+            int templateID = (int)dataGridViewTemplateData.Rows[e.RowIndex].Cells["TemplateId"].Value;
+            templateDataList[templateID].IsConvex = (bool)dataGridViewTemplateData.Rows[e.RowIndex].Cells["TemplateIsConvex"].Value;
+            DataHandling.colorizeTemplateDataGridView(dataGridViewTemplateData, templateDataList);
         }
 
         private void templatesToolStripMenuItem_Click(object sender, EventArgs e)
@@ -565,7 +590,7 @@ namespace SHERPA
                 EllipticFourierDescriptors efds = contourDataList[contourID].EFDs;
 
                 // Row 0 holds the constant terms a0 and c0. The harmonics start at Nr. 1.
-                dataGridViewEFDs.Rows.Add(0, efds.a0, "", efds.c0, "", "", "", "", "", "");
+                dataGridViewEFDs.Rows.Add(0, efds.a0, "", efds.c0, "", "", "", "", "");
                 int countEFDs = efds.EFDS.Count;
                 for (int i = 0; i < countEFDs; i++)
                 {
