@@ -52,7 +52,7 @@ namespace SHERPA
                 buttonOK.PerformClick();
             } else
             {
-                DataHandling.checkTextboxInputForFloat(sender, e);
+                DataHandling.checkTextboxInputForInt(sender, e);
             }
         }
 

@@ -16,7 +16,7 @@ namespace SHERPA
         /// Enter arrives as '\r' and confirms the dialog as if OK were clicked.
         /// </summary>
         private void textBox100MicroMeters_KeyPress (object sender, System.Windows.Forms.KeyPressEventArgs e) {if (e.KeyChar == '\r') buttonOK.PerformClick();
-            else DataHandling.checkTextboxInputForInt(sender, e);
+            else DataHandling.checkTextboxInputForFloat(sender, e);
         }
 
         private void buttonOK_Click (object sender, System.EventArgs e) {Config.PixelsFor100Micrometers = System.Convert.ToDouble(this.textBox100MicroMeters.Text, Config.Culture);

@@ -170,6 +170,8 @@ namespace SHERPA
                 toolStripStatusLabelMainGui.Text = "Loading template data, please look at the progress bar.";
                 progressBarTemplateData.Visible = true;
                 this.Refresh();
+                // A Cancel from an earlier run must not cancel this load.
+                cts = new System.Threading.CancellationTokenSource();
                 // 4096 is passed to the EFD calculation as-is. A false result means the cts token
                 // cancelled the run, and the status then reports how many templates remain in the
                 // list.
