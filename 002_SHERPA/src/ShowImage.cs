@@ -17,6 +17,8 @@ namespace SHERPA
             : base(fileName)
         {
             _roi = roi;
+            // The status strip covers the lower panel's bottom, so the panel is made taller for the buttons.
+            splitContainerShowHorizontal.SplitterDistance -= 24;
             addSettingsButton("Otsu's Thresholding", 3, () => new SettingsOtsuThresholding(this, _fileName, _roi));
             addSettingsButton("Histogram Equalization", 128, () => new SettingsHistogramEqualization(this, _fileName, _roi));
             addSettingsButton("RATS", 253, () => new SettingsRATS(this, _fileName, _roi));
