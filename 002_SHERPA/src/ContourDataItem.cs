@@ -90,14 +90,7 @@ namespace SHERPA
         /// </summary>
         public void CalculateBasicCharacteristics()
         {
-            Point[] points = _contour.Points;
-            int mostLeft = 0;
-            for (int i = 1; i < points.Length; i++)
-            {
-                if (points[i].X < points[mostLeft].X)
-                    mostLeft = i;
-            }
-            IndexOfMostLeftContourPoint = mostLeft;
+            IndexOfMostLeftContourPoint = TemplateDataItem.indexOfMostLeftPoint(_contour.Points);
 
             Area = Math.Abs(_contour.Area);
             Perimeter = _contour.Perimeter;

@@ -263,20 +263,14 @@ namespace SHERPA
             string[] qualityColumns = { "EFDMatch", "HuMatchForBestEFD", "Deviation", "WidthHeightRatio", "SmoothedPerimeterRatio", "Formfactor" };
             bool[] qualityPassed = qualityIndicatorsPassed(c);
             for (int i = 0; i < qualityColumns.Length; i++)
-                row.Cells[dataGridViewContourData.Columns[qualityColumns[i]].Index].Style = qualityPassed[i] ? MainGui.styleForLightGreen : MainGui.styleForLightRed;
+                setCellStyle(row.Cells[dataGridViewContourData.Columns[qualityColumns[i]].Index], false, true, qualityPassed[i]);
             string[] convexityColumns = { "CDF", "PCAF", "CHMDF", "CDFMatch", "PCAFMatch", "CompactnessMatch" };
             bool[] convexityPassed = convexityIndicatorsPassed(c);
             for (int i = 0; i < convexityColumns.Length; i++)
-            {
-                DataGridViewCell cell = row.Cells[dataGridViewContourData.Columns[convexityColumns[i]].Index];
-                if (!useConvexity || (i >= 3 && forceConvexity))
-                    cell.Style = MainGui.styleForLightGray;
-                else
-                    cell.Style = convexityPassed[i] ? MainGui.styleForLightGreen : MainGui.styleForLightRed;
-            }
-            row.Cells[dataGridViewContourData.Columns["TemplateIsConvex"].Index].Style = !useConvexity ? MainGui.styleForLightGray : (template >= 0 && templateDataList[template].IsConvex ? MainGui.styleForLightGreen : MainGui.styleForLightRed);
-            row.Cells[dataGridViewContourData.Columns["QualityIndicators"].Index].Style = quality == 0 ? MainGui.styleForLightGreen : MainGui.styleForLightRed;
-            row.Cells[dataGridViewContourData.Columns["ConvexityIndicators"].Index].Style = !useConvexity ? MainGui.styleForLightGray : (convexity == 0 ? MainGui.styleForLightGreen : MainGui.styleForLightRed);
+                setCellStyle(row.Cells[dataGridViewContourData.Columns[convexityColumns[i]].Index], false, useConvexity && !(i >= 3 && forceConvexity), convexityPassed[i]);
+            setCellStyle(row.Cells[dataGridViewContourData.Columns["TemplateIsConvex"].Index], false, useConvexity, template >= 0 && templateDataList[template].IsConvex);
+            setCellStyle(row.Cells[dataGridViewContourData.Columns["QualityIndicators"].Index], false, true, quality == 0);
+            setCellStyle(row.Cells[dataGridViewContourData.Columns["ConvexityIndicators"].Index], false, useConvexity, convexity == 0);
             row.Cells[dataGridViewContourData.Columns["RankingIndex"].Index].Style = quality + convexity == 0 ? MainGui.styleForDarkGreen : MainGui.styleForDarkRed;
         }
 

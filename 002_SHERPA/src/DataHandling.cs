@@ -140,7 +140,7 @@ namespace SHERPA
                 else
                 {
                     if (calculateEFDs)
-                        template.EFDs = new EllipticFourierDescriptors(template.Contour, template.IndexOfMostLeftContourPoint);
+                        template.calculateEFDs();
                     templateDataList.Add(template);
                 }
                 if (progress != null)
@@ -182,7 +182,7 @@ namespace SHERPA
                         templateDataList.RemoveRange(i, templateDataList.Count - i);
                         return false;
                     }
-                    templateDataList[i].EFDs = new EllipticFourierDescriptors(templateDataList[i].Contour, templateDataList[i].IndexOfMostLeftContourPoint);
+                    templateDataList[i].calculateEFDs();
                     progress.Report(100 * (i + 1) / templateDataList.Count);
                 }
                 return true;
@@ -273,7 +273,7 @@ namespace SHERPA
             if (templateDataList == null)
                 return;
             foreach (TemplateDataItem t in templateDataList)
-                t.EFDs = new EllipticFourierDescriptors(t.Contour, t.IndexOfMostLeftContourPoint);
+                t.calculateEFDs();
         }
 
         #endregion

@@ -11,7 +11,7 @@ namespace SHERPA
     {
         private string _filePath;
         private extendedContour _contour;
-        private int _indexOfMostLeftContourPoint = 0;
+        private int _indexOfMostLeftContourPoint;
         private EllipticFourierDescriptors _EFDs = null;
         private double _width;
         private double _height;
@@ -28,13 +28,7 @@ namespace SHERPA
         {
             _filePath = filePath;
             _contour = contour;
-            // The most left point is the start point of the EFD calculation.
-            Point[] points = contour.Points;
-            for (int i = 1; i < points.Length; i++)
-            {
-                if (points[i].X < points[_indexOfMostLeftContourPoint].X)
-                    _indexOfMostLeftContourPoint = i;
-            }
+            _indexOfMostLeftContourPoint = indexOfMostLeftPoint(contour.Points);
             // Width is the longer side of the minimum area rectangle, so the ratio is at least 1.
             SizeF size = contour.MinAreaRect.size;
             _width = Math.Max(size.Width, size.Height);
@@ -45,8 +39,7 @@ namespace SHERPA
 
         public string FilePath { get { return _filePath; } }
         public extendedContour Contour { get { return _contour; } }
-        public int IndexOfMostLeftContourPoint { get { return _indexOfMostLeftContourPoint; } }
-        public EllipticFourierDescriptors EFDs { get { return _EFDs; } set { _EFDs = value; } }
+        public EllipticFourierDescriptors EFDs { get { return _EFDs; } }
         /// <summary>area in pixels</summary>
         public double Area { get { return _contour.Area; } }
         /// <summary>perimeter in pixels</summary>
@@ -66,6 +59,29 @@ namespace SHERPA
         /// the template grid. Force Convexity skips templates that are not convex.
         /// </summary>
         public bool IsConvex { get { return _isConvex; } set { _isConvex = value; } }
+
+        /// <summary>
+        /// The EFDs of the outline, starting at its most left point; also after the number of
+        /// harmonics changed.
+        /// </summary>
+        public void calculateEFDs()
+        {
+            _EFDs = new EllipticFourierDescriptors(_contour, _indexOfMostLeftContourPoint);
+        }
+
+        /// <summary>
+        /// The index of the first point with the smallest X, the start point of the EFD calculation.
+        /// </summary>
+        public static int indexOfMostLeftPoint(Point[] points)
+        {
+            int mostLeft = 0;
+            for (int i = 1; i < points.Length; i++)
+            {
+                if (points[i].X < points[mostLeft].X)
+                    mostLeft = i;
+            }
+            return mostLeft;
+        }
 
         /// <summary>
         /// True when CDF, PCAF and CHMDF are all below their thresholds of the Contours tab.
