@@ -8,6 +8,7 @@ using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
+using static SHERPA.Tests.TestHelpers;
 
 namespace SHERPA.Tests
 {
@@ -52,16 +53,6 @@ namespace SHERPA.Tests
             return save(bitmap, ".tif");
         }
 
-        static object field(object o, string name)
-        {
-            return typeof(MainGui).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);
-        }
-
-        static void call(object o, string name, params object[] args)
-        {
-            typeof(MainGui).GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(o, args);
-        }
-
         /// <summary>
         /// The main window after Load, with the template and the given number of images loaded.
         /// </summary>
@@ -77,8 +68,8 @@ namespace SHERPA.Tests
             DataHandling.populateTemplateDataList(templates, new[] { makeTemplate() }, null, new CancellationTokenSource());
             var images = new List<imageDataItem>();
             DataHandling.populateImageDataList(images, Enumerable.Range(0, numberOfImages).Select(i => makeImage()).ToArray(), new ProgressBar());
-            typeof(MainGui).GetField("templateDataList", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(gui, templates);
-            typeof(MainGui).GetField("imageDataList", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(gui, images);
+            setField(gui, "templateDataList", templates);
+            setField(gui, "imageDataList", images);
             return gui;
         }
 

@@ -9,6 +9,7 @@ using System.Windows.Forms;
 using Emgu.CV;
 using Emgu.CV.Structure;
 using Xunit;
+using static SHERPA.Tests.TestHelpers;
 
 namespace SHERPA.Tests
 {
@@ -38,21 +39,6 @@ namespace SHERPA.Tests
             return file;
         }
 
-        static object field(object o, string name)
-        {
-            for (Type t = o.GetType(); t != null; t = t.BaseType)
-            {
-                FieldInfo f = t.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
-                if (f != null) return f.GetValue(o);
-            }
-            return null;
-        }
-
-        static void call(object o, string name, params object[] args)
-        {
-            o.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(o, args);
-        }
-
         /// <summary>
         /// The main window after an Otsu analysis of the image's centre 90 % (top left point (20,12)),
         /// with its lists and contour grid filled as the analysis fills them.
@@ -72,9 +58,9 @@ namespace SHERPA.Tests
             var templates = new List<TemplateDataItem>();
             DataHandling.populateImageDataList(images, new[] { file }, progressBar);
             DataHandling.populateContourDataList(contours, images, templates, Segmentation.SegmentationMethods.OTSU, new Progress<int>(), new CancellationTokenSource());
-            gui.GetType().GetField("imageDataList", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(gui, images);
-            gui.GetType().GetField("contourDataList", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(gui, contours);
-            gui.GetType().GetField("templateDataList", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(gui, templates);
+            setField(gui, "imageDataList", images);
+            setField(gui, "contourDataList", contours);
+            setField(gui, "templateDataList", templates);
             DataHandling.populateContourDataGridView((DataGridView)field(gui, "dataGridViewContourData"), contours, images, templates, false, false, false, progressBar);
             return gui;
         }

@@ -9,6 +9,7 @@ using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
+using static SHERPA.Tests.TestHelpers;
 
 namespace SHERPA.Tests
 {
@@ -27,16 +28,6 @@ namespace SHERPA.Tests
             dir = analysis.Dir;
             gui = analysis.Gui;
             call(gui, "unmarkAllContoursForExportToolStripMenuItem_Click", null, EventArgs.Empty);
-        }
-
-        static object field(object o, string name)
-        {
-            return typeof(MainGui).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);
-        }
-
-        static void call(object o, string name, params object[] args)
-        {
-            typeof(MainGui).GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(o, args);
         }
 
         public class Analysis : IDisposable
@@ -87,8 +78,8 @@ namespace SHERPA.Tests
                 DataHandling.populateTemplateDataList(templates, new[] { template() }, null, new CancellationTokenSource());
                 var images = new List<imageDataItem>();
                 DataHandling.populateImageDataList(images, new[] { image() }, new ProgressBar());
-                typeof(MainGui).GetField("templateDataList", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(gui, templates);
-                typeof(MainGui).GetField("imageDataList", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(gui, images);
+                setField(gui, "templateDataList", templates);
+                setField(gui, "imageDataList", images);
                 Config.ContourExamineInnerArea = 80;
                 ((TextBox)field(gui, "textBoxExamineInnerArea")).Text = "80";
                 // Stored first, so the analysis does not ask whether to save changed settings.

@@ -4,6 +4,7 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
+using static SHERPA.Tests.TestHelpers;
 
 namespace SHERPA.Tests
 {
@@ -17,11 +18,6 @@ namespace SHERPA.Tests
             Directory.CreateDirectory(folder);
             typeof(ConfigFileNameList).GetField("_filenameConfig", BindingFlags.Instance | BindingFlags.NonPublic)
                 .SetValue(ConfigFileNameList.Instance, Path.Combine(folder, "lastconfigfiles.ini"));
-        }
-
-        static object field(object o, string name)
-        {
-            return o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);
         }
 
         static void call(object o, string name, object sender)

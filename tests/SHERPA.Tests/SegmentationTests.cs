@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using Emgu.CV;
 using Emgu.CV.Structure;
 using Xunit;
+using static SHERPA.Tests.TestHelpers;
 
 namespace SHERPA.Tests
 {
@@ -36,16 +37,6 @@ namespace SHERPA.Tests
             return file;
         }
 
-        static object member(object o, string name)
-        {
-            for (Type t = o.GetType(); t != null; t = t.BaseType)
-            {
-                FieldInfo f = t.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
-                if (f != null) return f.GetValue(o);
-            }
-            return null;
-        }
-
         static void click(SettingsBase dialog, string handler)
         {
             typeof(SettingsBase).GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(dialog, new object[] { null, EventArgs.Empty });
@@ -53,7 +44,7 @@ namespace SHERPA.Tests
 
         static IImage shown(ShowBase window)
         {
-            return ((Emgu.CV.UI.ImageBox)member(window, "imageBoxShow")).Image;
+            return ((Emgu.CV.UI.ImageBox)field(window, "imageBoxShow")).Image;
         }
 
         static Rectangle foregroundBounds(Image<Gray, byte> binary)
@@ -94,7 +85,7 @@ namespace SHERPA.Tests
 
                 click(dialog, "buttonPreviewContours_Click");
                 Image<Bgr, byte> withContours = (Image<Bgr, byte>)shown(window);
-                Assert.StartsWith("1 contours found", ((ToolStripStatusLabel)member(window, "toolStripStatusLabelShow")).Text);
+                Assert.StartsWith("1 contours found", ((ToolStripStatusLabel)field(window, "toolStripStatusLabelShow")).Text);
                 // the square is filled in image coordinates, the background stays as it was
                 Image<Bgr, byte> original = new Image<Bgr, byte>(file);
                 Assert.NotEqual(original[65, 75], withContours[65, 75]);
@@ -113,7 +104,7 @@ namespace SHERPA.Tests
                 Image<Bgr, byte> image = (Image<Bgr, byte>)shown(window);
                 Assert.Equal(new Bgr(Color.Yellow), image[Roi.Y, Roi.X + 50]);
                 Assert.Equal(new Bgr(200, 200, 200), image[Roi.Y + 5, Roi.X + 5]);
-                foreach (Button button in ((SplitContainer)member(window, "splitContainerShowHorizontal")).Panel2.Controls.OfType<Button>())
+                foreach (Button button in ((SplitContainer)field(window, "splitContainerShowHorizontal")).Panel2.Controls.OfType<Button>())
                     button.PerformClick();
                 Assert.Equal(new[] { "SettingsCannyEdge", "SettingsHistogramEqualization", "SettingsOtsuThresholding", "SettingsRATS" },
                     window.OwnedForms.Select(f => f.GetType().Name).OrderBy(n => n).ToArray());

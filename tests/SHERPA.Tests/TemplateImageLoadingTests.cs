@@ -6,6 +6,7 @@ using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
+using static SHERPA.Tests.TestHelpers;
 
 namespace SHERPA.Tests
 {
@@ -42,16 +43,6 @@ namespace SHERPA.Tests
         {
             public int Last;
             public void Report(int value) { Last = value; }
-        }
-
-        static object field(object o, string name)
-        {
-            return o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
-        }
-
-        static void call(object o, string name, params object[] args)
-        {
-            o.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(o, args);
         }
 
         /// <summary>
@@ -99,7 +90,7 @@ namespace SHERPA.Tests
 
             // the check box of the grid is stored in the template
             row.Cells["TemplateIsConvex"].Value = false;
-            gui.GetType().GetField("templateDataList", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(gui, list);
+            setField(gui, "templateDataList", list);
             call(gui, "dataGridViewTemplateData_CellValueChanged", grid, new DataGridViewCellEventArgs(grid.Columns["TemplateIsConvex"].Index, 0));
             Assert.False(list[0].IsConvex);
         }
