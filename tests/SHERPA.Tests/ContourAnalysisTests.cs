@@ -58,12 +58,7 @@ namespace SHERPA.Tests
         /// </summary>
         static MainGui mainGui(int numberOfImages)
         {
-            string config = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".dmini");
-            Config.setToDefaults();
-            Config.writeConfig(config);
-            MainGui gui = new MainGui();
-            ConfigFileNameList.Instance.lastConfigFiles.Insert(0, config);
-            call(gui, "MainGui_Load", gui, EventArgs.Empty);
+            MainGui gui = loadedMainWindow();
             var templates = new List<TemplateDataItem>();
             DataHandling.populateTemplateDataList(templates, new[] { makeTemplate() }, null, new CancellationTokenSource());
             var images = new List<imageDataItem>();

@@ -45,12 +45,7 @@ namespace SHERPA.Tests
         /// </summary>
         static MainGui analysed(string file)
         {
-            string config = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".dmini");
-            Config.setToDefaults();
-            Config.writeConfig(config);
-            MainGui gui = new MainGui();
-            ConfigFileNameList.Instance.lastConfigFiles.Insert(0, config);
-            call(gui, "MainGui_Load", gui, EventArgs.Empty);
+            MainGui gui = loadedMainWindow();
             Segmentation.ContourExamineInnerArea = 90;
             ProgressBar progressBar = (ProgressBar)field(gui, "progressBarContours");
             var images = new List<imageDataItem>();

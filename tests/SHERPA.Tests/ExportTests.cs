@@ -68,12 +68,7 @@ namespace SHERPA.Tests
             /// </summary>
             public Analysis()
             {
-                string config = Path.Combine(Dir, "config.dmini");
-                Config.setToDefaults();
-                Config.writeConfig(config);
-                MainGui gui = new MainGui();
-                ConfigFileNameList.Instance.lastConfigFiles.Insert(0, config);
-                call(gui, "MainGui_Load", gui, EventArgs.Empty);
+                MainGui gui = loadedMainWindow(Path.Combine(Dir, "config.dmini"));
                 var templates = new List<TemplateDataItem>();
                 DataHandling.populateTemplateDataList(templates, new[] { template() }, null, new CancellationTokenSource());
                 var images = new List<imageDataItem>();

@@ -46,28 +46,13 @@ namespace SHERPA.Tests
         }
 
         /// <summary>
-        /// The main window after its Load handler has built the grid columns, reading a config
-        /// written just before so that no message appears.
-        /// </summary>
-        static MainGui mainGui()
-        {
-            string config = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".dmini");
-            Config.setToDefaults();
-            Config.writeConfig(config);
-            MainGui gui = new MainGui();
-            ConfigFileNameList.Instance.lastConfigFiles.Insert(0, config);
-            call(gui, "MainGui_Load", gui, EventArgs.Empty);
-            return gui;
-        }
-
-        /// <summary>
         /// Templates ▸ Load: the list is filled, the EFDs follow and the grid shows the square of
         /// side 61 px (outline 60 px) at 2 µm per pixel.
         /// </summary>
         [Fact]
         public void LoadedTemplateShowsItsMeasuresInMicrometers()
         {
-            MainGui gui = mainGui();
+            MainGui gui = loadedMainWindow();
             Config.PixelsFor100Micrometers = 50;
             var list = new List<TemplateDataItem>();
             DataHandling.populateTemplateDataList(list, new[] { makeTemplate(61) });
@@ -102,7 +87,7 @@ namespace SHERPA.Tests
         [Fact]
         public void ConvexityThresholdsDecideWhetherATemplateIsConvex()
         {
-            MainGui gui = mainGui();
+            MainGui gui = loadedMainWindow();
             string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".png");
             using (Bitmap bitmap = new Bitmap(200, 200))
             using (Graphics g = Graphics.FromImage(bitmap))
@@ -132,7 +117,7 @@ namespace SHERPA.Tests
         [Fact]
         public void MicrometerFactorChangeRescalesTheTemplateGrid()
         {
-            MainGui gui = mainGui();
+            MainGui gui = loadedMainWindow();
             var list = new List<TemplateDataItem>();
             DataHandling.populateTemplateDataList(list, new[] { makeTemplate(41) });
             var grid = (DataGridView)field(gui, "dataGridViewTemplateData");
@@ -168,7 +153,7 @@ namespace SHERPA.Tests
         [Fact]
         public void LoadedImagesAreListedWithTheirRegion()
         {
-            MainGui gui = mainGui();
+            MainGui gui = loadedMainWindow();
             Segmentation.ContourExamineInnerArea = 50;
             string[] files = { makeTemplate(20), makeTemplate(60) };
             var list = new List<imageDataItem>();

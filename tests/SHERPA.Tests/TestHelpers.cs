@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Reflection;
 
 namespace SHERPA.Tests
@@ -33,6 +34,21 @@ namespace SHERPA.Tests
         public static void call(object o, string name, params object[] args)
         {
             o.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(o, args);
+        }
+
+        /// <summary>
+        /// The main window after its Load handler, which reads the default settings just written to
+        /// config (a new file in the temp folder when none is given), so that no message appears.
+        /// </summary>
+        public static MainGui loadedMainWindow(string config = null)
+        {
+            config = config ?? Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".dmini");
+            Config.setToDefaults();
+            Config.writeConfig(config);
+            MainGui gui = new MainGui();
+            ConfigFileNameList.Instance.lastConfigFiles.Insert(0, config);
+            call(gui, "MainGui_Load", gui, EventArgs.Empty);
+            return gui;
         }
     }
 }
