@@ -141,22 +141,28 @@ namespace Emgu.CV
 
         #region copies and conversion
         /// <summary>The ROI as a new 24-bit bitmap.</summary>
-        public Bitmap ToBitmap()
+        public Bitmap ToBitmap() { return ToBitmap(PixelFormat.Format24bppRgb); }
+
+        /// <summary>The ROI as a new 24-bit or opaque 32-bit ARGB bitmap.</summary>
+        private Bitmap ToBitmap(PixelFormat format)
         {
-            Rectangle r = R; Bitmap bmp = new Bitmap(Math.Max(1, r.Width), Math.Max(1, r.Height), PixelFormat.Format24bppRgb);
-            BitmapData bd = bmp.LockBits(new Rectangle(0, 0, bmp.Width, bmp.Height), ImageLockMode.WriteOnly, PixelFormat.Format24bppRgb);
+            int n = format == PixelFormat.Format32bppArgb ? 4 : 3;
+            Rectangle r = R; Bitmap bmp = new Bitmap(Math.Max(1, r.Width), Math.Max(1, r.Height), format);
+            BitmapData bd = bmp.LockBits(new Rectangle(0, 0, bmp.Width, bmp.Height), ImageLockMode.WriteOnly, format);
             byte[] raw = new byte[bd.Stride * bmp.Height];
             for (int y = 0; y < r.Height; y++) for (int x = 0; x < r.Width; x++)
             {
-                int o = y * bd.Stride + x * 3;
+                int o = y * bd.Stride + x * n;
                 for (int k = 0; k < 3; k++) raw[o + k] = _b[y + r.Y, x + r.X, _nc == 1 ? 0 : k];
+                if (n == 4) raw[o + 3] = 255;
             }
             System.Runtime.InteropServices.Marshal.Copy(raw, 0, bd.Scan0, raw.Length);
             bmp.UnlockBits(bd);
             return bmp;
         }
 
-        public Bitmap Bitmap { get { return ToBitmap(); } }
+        /// <summary>What ImageBox shows: libgdiplus draws an unscaled 24-bit bitmap as transparent, so it is 32-bit.</summary>
+        public Bitmap Bitmap { get { return ToBitmap(PixelFormat.Format32bppArgb); } }
 
         /// <summary>Writes the ROI; the format follows the extension (bmp, png, jpg/jpeg, tif/tiff, gif; png otherwise).</summary>
         public void Save(string fileName)

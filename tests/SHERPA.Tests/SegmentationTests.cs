@@ -111,6 +111,35 @@ namespace SHERPA.Tests
             }
         }
 
+        /// <summary>
+        /// An image larger than the window is painted at zoom 1 as soon as the window shows.
+        /// </summary>
+        [Fact]
+        public void ImageLargerThanTheWindowIsPaintedAtOnce()
+        {
+            string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".png");
+            using (Bitmap bitmap = new Bitmap(1600, 1200))
+            {
+                using (Graphics g = Graphics.FromImage(bitmap))
+                    g.Clear(Color.FromArgb(30, 160, 90));
+                bitmap.Save(file, System.Drawing.Imaging.ImageFormat.Png);
+            }
+            using (ShowImage window = new ShowImage(file, new Rectangle(100, 100, 1400, 1000)))
+            using (Bitmap screen = new Bitmap(1, 1))
+            using (Graphics g = Graphics.FromImage(screen))
+            {
+                window.Show();
+                for (int i = 0; i < 20; i++)
+                {
+                    Application.DoEvents();
+                    System.Threading.Thread.Sleep(20);
+                }
+                Control box = (Control)field(window, "imageBoxShow");
+                g.CopyFromScreen(box.PointToScreen(new Point(box.Width / 2, box.Height / 2)), Point.Empty, new Size(1, 1));
+                Assert.Equal(Color.FromArgb(30, 160, 90).ToArgb(), screen.GetPixel(0, 0).ToArgb());
+            }
+        }
+
         [Fact]
         public void OtsuPreviewsDarkSquareAndOkStoresSettings()
         {
