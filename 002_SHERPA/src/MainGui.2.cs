@@ -501,14 +501,17 @@ namespace SHERPA
                     // store parameters to special config file that is related to the export file
                     configFileNameBeforeExport = Config.FilenameConfig;
                     // The current Config is written to a temporary file before it is changed.
-                    Config.writeConfig(DataHandling.GetTempFileName("dmini"));
+                    string configFileNameTemporary = DataHandling.GetTempFileName("dmini");
+                    Config.writeConfig(configFileNameTemporary);
                     // The current settings are put into Config so the side file records exactly
                     // what was used. For example, "run.csv" gets "run.csv.settings.dmini".
                     storeContourAnalyzingSettingsToConfig();
                     Config.writeConfig(fileNameForContourExport + ".settings.dmini");
-                    // Reloading the main config file replaces the in-memory settings just stored,
-                    // so the export does not change the saved defaults.
-                    Config.readConfig(configFileNameBeforeExport);
+                    // Reloading the temporary copy replaces the in-memory settings just stored, so
+                    // the export changes no setting, saved or not; the active settings file keeps
+                    // its name.
+                    Config.readConfig(configFileNameTemporary);
+                    Config.FilenameConfig = configFileNameBeforeExport;
                     // Set after the reload so that reload does not overwrite the remembered export
                     // folder.
                     Config.FolderForExport = Path.GetDirectoryName(saveDialog.FileName);
