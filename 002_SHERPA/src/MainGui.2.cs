@@ -322,8 +322,9 @@ namespace SHERPA
         /// </summary>
         private async void contoursStartAnalyzing()
         {
-            // the values now in the textboxes decide whether the cached contours can be reused
-            readContourAnalyzigSettingsFromTextboxes();
+            // the values now in the textboxes decide whether the cached contours can be reused;
+            // a bad value has been reported and nothing is analyzed
+            if (!readContourAnalyzigSettingsFromTextboxes()) { return; }
 
             // get segmentation method from menu
             getSegmentationMethodsFromMenuStrip();
