@@ -485,13 +485,18 @@ namespace SHERPA
             readContourAnalyzingSettingsFromConfig();
         }
 
-        private void dataGridViewContourData_CellClick(object sender, DataGridViewCellEventArgs e)
+        private void dataGridViewContourData_CellMouseClick(object sender, DataGridViewCellMouseEventArgs e)
         {
             if (e.RowIndex < 0)
                 return;
             if (e.ColumnIndex == dataGridViewContourData.Columns["Show"].Index)
             {
                 openShowContourWindow((int)dataGridViewContourData.Rows[e.RowIndex].Cells["ContourId"].Value, e.RowIndex);
+            }
+            else if (e.ColumnIndex == dataGridViewContourData.Columns["Export"].Index && e.Button == MouseButtons.Right)
+            {
+                // Mono's grid does not open a column's context menu itself.
+                dataGridViewContourData.Columns["Export"].ContextMenuStrip.Show(Cursor.Position);
             }
             else if (e.ColumnIndex == dataGridViewContourData.Columns["Export"].Index)
             {

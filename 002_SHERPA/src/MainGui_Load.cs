@@ -341,7 +341,7 @@ namespace SHERPA
             dataGridViewContourData.Columns["RankingIndex"].HeaderCell.SortGlyphDirection = SortOrder.Ascending;
             oldDataGridViewContourDataSortingColumn = dataGridViewContourData.Columns["RankingIndex"];
 
-            dataGridViewContourData.CellClick += new DataGridViewCellEventHandler(dataGridViewContourData_CellClick);
+            dataGridViewContourData.CellMouseClick += new DataGridViewCellMouseEventHandler(dataGridViewContourData_CellMouseClick);
             dataGridViewContourData.CellDoubleClick += new DataGridViewCellEventHandler(dataGridViewContourData_CellDoubleClick);
             dataGridViewContourData.ColumnHeaderMouseClick += new DataGridViewCellMouseEventHandler(dataGridViewContourData_ColumnHeaderMouseClick);
 

@@ -128,7 +128,7 @@ namespace SHERPA.Tests
             var list = (List<ContourDataItem>)field(gui, "contourDataList");
             // the square's row: the larger of the two shapes
             DataGridViewRow square = g.Rows.Cast<DataGridViewRow>().OrderBy(r => list[(int)r.Cells["ContourId"].Value].Area).Last();
-            call(gui, "dataGridViewContourData_CellClick", g, new DataGridViewCellEventArgs(g.Columns["Export"].Index, square.Index));
+            call(gui, "dataGridViewContourData_CellMouseClick", g, new DataGridViewCellMouseEventArgs(g.Columns["Export"].Index, square.Index, 0, 0, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)));
             int id = (int)square.Cells["ContourId"].Value;
             ContourDataItem contour = list[id];
             var worker = new BackgroundWorker { WorkerReportsProgress = true, WorkerSupportsCancellation = true };
