@@ -378,6 +378,10 @@ namespace SHERPA
             // otherwise find contours in all images and store data to dataGridView
             if (contourDataList != null && contourDataList.Count != 0)
             {
+                // The cached contours are matched against the templates now loaded, and Force
+                // Convexity decides which templates may be the best match.
+                DataHandling.recalculateContourMatches(contourDataList, templateDataList, progressBarContours);
+
                 // Convexity changes only affect the grid, so the cached contours are filtered
                 // again instead of segmenting the images again.
                 if (_forceConvexityForAnalysisHasChanged || _useConvexityForAnalysis != checkBoxUseConvexityForContourAnalysis.Checked)
@@ -387,8 +391,6 @@ namespace SHERPA
                     _forceConvexityForAnalysisHasChanged = false;
                     _useConvexityForAnalysis = checkBoxUseConvexityForContourAnalysis.Checked;
 
-                    // Force Convexity decides which templates may be the best match.
-                    DataHandling.recalculateContourMatches(contourDataList, templateDataList, progressBarContours);
                     repopulateContourDataGridviewDueToQualityParameters();
                 }
                 else

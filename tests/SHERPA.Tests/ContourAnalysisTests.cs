@@ -42,13 +42,16 @@ namespace SHERPA.Tests
             return save(bitmap, ".png");
         }
 
-        static string makeTemplate()
+        static string makeTemplate(bool rectangle = false)
         {
             Bitmap bitmap = new Bitmap(250, 160);
             using (Graphics g = Graphics.FromImage(bitmap))
             {
                 g.Clear(Color.White);
-                g.FillEllipse(Brushes.Black, 50, 50, 150, 60);
+                if (rectangle)
+                    g.FillRectangle(Brushes.Black, 50, 50, 150, 60);
+                else
+                    g.FillEllipse(Brushes.Black, 50, 50, 150, 60);
             }
             return save(bitmap, ".tif");
         }
@@ -159,6 +162,14 @@ namespace SHERPA.Tests
             Assert.Same(found, contours(gui));
             Assert.Equal(count, found.Count);
             Assert.Equal(1, grid(gui).Rows.Count);
+
+            // templates loaded again, the ellipse now second: the cached contours are matched against them
+            var templates = new List<TemplateDataItem>();
+            DataHandling.populateTemplateDataList(templates, new[] { makeTemplate(true), makeTemplate() }, null, new CancellationTokenSource());
+            setField(gui, "templateDataList", templates);
+            analyze(gui);
+            Assert.Same(found, contours(gui));
+            Assert.Equal(1, contours(gui)[(int)grid(gui).Rows[0].Cells["ContourId"].Value].BestEFDMatchingTemplateDataListIndex);
 
             // an area maximum below the rectangle's area (about 91 µm²) segments again without it
             Config.ContourAreaMax = 80;
