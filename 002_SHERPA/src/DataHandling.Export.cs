@@ -3,9 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.IO;
-using System.Linq;
 using System.Text;
-using System.Text.RegularExpressions;
 using System.Windows.Forms;
 
 using Emgu.CV;
@@ -31,23 +29,49 @@ namespace SHERPA
             string d = Config.ExportDivider;
             string baseName = Path.Combine(Path.GetDirectoryName(fileName), Path.GetFileNameWithoutExtension(fileName));
             List<DataGridViewRow> rows = markedRows(dgv);
-            List<DataGridViewColumn> columns = dgv.Columns.Cast<DataGridViewColumn>().Where(c => (c.Visible || c.Name == "ContourId")
-                && !(c is DataGridViewButtonColumn) && c.Name != "Export").ToList();
-            List<ContourDataItem> items = rows.Select(r => contours[(int)r.Cells["ContourId"].Value]).ToList();
-            int maxPoints = items.Max(c => c.Contour.Points.Length);
-            int maxNormalizedPoints = items.Max(c => c.EFDs.PointsNormalizedContour == null ? 0 : c.EFDs.PointsNormalizedContour.Length);
-            int maxEFDs = items.Max(c => c.EFDs.EFDS.Count);
+
+            // the columns of the basic data: the visible ones and the key column, but no buttons and no Export marks
+            List<DataGridViewColumn> columns = new List<DataGridViewColumn>();
+            foreach (DataGridViewColumn column in dgv.Columns)
+            {
+                if ((column.Visible || column.Name == "ContourId") && !(column is DataGridViewButtonColumn) && column.Name != "Export")
+                    columns.Add(column);
+            }
+
+            // the contours of the marked rows, and the most points and EFDs among them for the header lines
+            List<ContourDataItem> items = new List<ContourDataItem>();
+            foreach (DataGridViewRow row in rows)
+            {
+                items.Add(contours[(int)row.Cells["ContourId"].Value]);
+            }
+            int maxPoints = 0, maxNormalizedPoints = 0, maxEFDs = 0;
+            foreach (ContourDataItem c in items)
+            {
+                maxPoints = Math.Max(maxPoints, c.Contour.Points.Length);
+                maxNormalizedPoints = Math.Max(maxNormalizedPoints, c.EFDs.PointsNormalizedContour == null ? 0 : c.EFDs.PointsNormalizedContour.Length);
+                maxEFDs = Math.Max(maxEFDs, c.EFDs.EFDS.Count);
+            }
 
             StreamWriter basic = null, coordinates = null, normalized = null, efds = null;
             int lastImageIndex = -1;
             Image<Bgr, Byte> image = null;
             try
             {
+                // open the chosen files and write their header lines
                 if (Config.ExportBaseMorphologicData)
                 {
                     basic = new StreamWriter(fileName, false, Encoding.UTF8);
-                    // e.g. "Peri-\nmeter\n/ µm" becomes "Perimeter / µm", "Width/\nHeight" "Width/Height"; the key column is named as in the other files
-                    basic.WriteLine(string.Join(d, columns.Select(c => c.Name == "ContourId" ? "ContourId" : Regex.Replace(c.HeaderText.Replace("-\n", "").Replace("/\n", "/"), @"\s+", " ").Trim())));
+                    // the header texts on one line: e.g. "Peri-\nmeter\n/ µm" becomes "Perimeter / µm", "Width/\nHeight" "Width/Height";
+                    // the key column is named as in the other files
+                    List<string> headers = new List<string>();
+                    foreach (DataGridViewColumn column in columns)
+                    {
+                        if (column.Name == "ContourId")
+                            headers.Add("ContourId");
+                        else
+                            headers.Add(string.Join(" ", column.HeaderText.Replace("-\n", "").Replace("/\n", "/").Split((char[])null, StringSplitOptions.RemoveEmptyEntries)));
+                    }
+                    basic.WriteLine(string.Join(d, headers));
                 }
                 if (Config.ExportCoordinates)
                 {
@@ -64,10 +88,13 @@ namespace SHERPA
                     efds = new StreamWriter(baseName + ".efds.csv", false, Encoding.UTF8);
                     StringBuilder header = new StringBuilder("ContourId" + d + "File" + d + "a0" + d + "c0");
                     for (int n = 1; n <= maxEFDs; n++)
+                    {
                         header.AppendFormat("{0}a{1}{0}b{1}{0}c{1}{0}d{1}{0}a{1} inv.{0}b{1} inv.{0}c{1} inv.{0}d{1} inv.", d, n);
+                    }
                     efds.WriteLine(header);
                 }
 
+                // one line a marked contour in each file, and its crop
                 for (int i = 0; i < rows.Count; i++)
                 {
                     if (worker.CancellationPending)
@@ -82,7 +109,14 @@ namespace SHERPA
                     string start = contourId + d + imageData.FilePath;
 
                     if (basic != null)
-                        basic.WriteLine(string.Join(d, columns.Select(c => Convert.ToString(rows[i].Cells[c.Index].Value, Config.Culture))));
+                    {
+                        List<string> cells = new List<string>();
+                        foreach (DataGridViewColumn column in columns)
+                        {
+                            cells.Add(Convert.ToString(rows[i].Cells[column.Index].Value, Config.Culture));
+                        }
+                        basic.WriteLine(string.Join(d, cells));
+                    }
                     if (coordinates != null)
                         coordinates.WriteLine(start + pointsRow(d, contour.Contour.Points, tL));
                     if (normalized != null)
@@ -91,12 +125,17 @@ namespace SHERPA
                     {
                         StringBuilder row = new StringBuilder(start + d + contour.EFDs.a0.ToString(Config.Culture) + d + contour.EFDs.c0.ToString(Config.Culture));
                         foreach (EllipticFourierDescriptors.EFD efd in contour.EFDs.EFDS)
+                        {
                             foreach (double value in new double[] { efd.an, efd.bn, efd.cn, efd.dn, efd.an_invariant, efd.bn_invariant, efd.cn_invariant, efd.dn_invariant })
+                            {
                                 row.Append(d + value.ToString(Config.Culture));
+                            }
+                        }
                         efds.WriteLine(row);
                     }
                     if (Config.ExportImages)
                     {
+                        // the image is loaded again only when the contour lies in another one
                         if (contour.ImageDataListIndex != lastImageIndex)
                         {
                             if (image != null)
@@ -117,9 +156,12 @@ namespace SHERPA
             }
             finally
             {
+                // the files are closed and the image freed also after a cancel or an error
                 foreach (StreamWriter writer in new StreamWriter[] { basic, coordinates, normalized, efds })
+                {
                     if (writer != null)
                         writer.Close();
+                }
                 if (image != null)
                     image.Dispose();
             }
@@ -138,17 +180,26 @@ namespace SHERPA
                 {
                     writer.WriteLine(string.Join(d, "File", "Folder", "Area / µm²", "Perimeter / µm", "Width / µm", "Height / µm",
                         "Width/Height Ratio", "Smoothness", "CDF", "PCAF", "CHMDF", "Template is convex"));
+                    // file and folder, the measures, and whether the template is convex
                     foreach (TemplateDataItem t in templates)
                     {
-                        writer.WriteLine(Path.GetFileName(t.FilePath) + d + Path.GetDirectoryName(t.FilePath) + d + string.Join(d,
-                            new double[] { t.Area * f * f, t.Perimeter * f, t.Width * f, t.Height * f, t.WidthHeightRatio, t.SmoothedPerimeterRatio, t.CDF, t.PCAF, t.CHMDF }
-                            .Select(v => v.ToString(Config.Culture))) + d + t.IsConvex);
+                        StringBuilder row = new StringBuilder(Path.GetFileName(t.FilePath) + d + Path.GetDirectoryName(t.FilePath));
+                        foreach (double value in new double[] { t.Area * f * f, t.Perimeter * f, t.Width * f, t.Height * f, t.WidthHeightRatio, t.SmoothedPerimeterRatio, t.CDF, t.PCAF, t.CHMDF })
+                        {
+                            row.Append(d + value.ToString(Config.Culture));
+                        }
+                        row.Append(d + t.IsConvex);
+                        writer.WriteLine(row);
                     }
                 }
             }
-            catch (Exception ex) when (ex is IOException || ex is UnauthorizedAccessException)
+            catch (IOException ex)
             {
                 // The caller runs on the UI thread with the controls locked, so the error must not leave this method.
+                MessageBox.Show("Error on template export: " + ex.Message);
+            }
+            catch (UnauthorizedAccessException ex)
+            {
                 MessageBox.Show("Error on template export: " + ex.Message);
             }
         }
@@ -166,6 +217,7 @@ namespace SHERPA
                 using (StreamWriter writer = new StreamWriter(fileName))
                 {
                     writer.WriteLine("ContourId\tFile\tX\tY");
+                    // the centre of each marked contour's bounding rectangle, in the whole image
                     foreach (DataGridViewRow row in markedRows(dgv))
                     {
                         int contourId = (int)row.Cells["ContourId"].Value;
@@ -177,7 +229,11 @@ namespace SHERPA
                     }
                 }
             }
-            catch (Exception ex) when (ex is IOException || ex is UnauthorizedAccessException)
+            catch (IOException ex)
+            {
+                MessageBox.Show("Error on VSAI export: " + ex.Message);
+            }
+            catch (UnauthorizedAccessException ex)
             {
                 MessageBox.Show("Error on VSAI export: " + ex.Message);
             }
@@ -185,14 +241,23 @@ namespace SHERPA
 
         private static List<DataGridViewRow> markedRows(DataGridView dgv)
         {
-            return dgv.Rows.Cast<DataGridViewRow>().Where(r => (bool)r.Cells["Export"].Value).ToList();
+            // the rows whose Export cell is checked, in grid order
+            List<DataGridViewRow> rows = new List<DataGridViewRow>();
+            foreach (DataGridViewRow row in dgv.Rows)
+            {
+                if ((bool)row.Cells["Export"].Value)
+                    rows.Add(row);
+            }
+            return rows;
         }
 
         private static string pointsHeader(string d, int count)
         {
             StringBuilder header = new StringBuilder("ContourId" + d + "File");
             for (int n = 1; n <= count; n++)
+            {
                 header.AppendFormat("{0}X{1}{0}Y{1}", d, n);
+            }
             return header.ToString();
         }
 
@@ -200,7 +265,9 @@ namespace SHERPA
         {
             StringBuilder row = new StringBuilder();
             foreach (Point p in points)
+            {
                 row.Append(d + (p.X + offset.X).ToString(Config.Culture) + d + (p.Y + offset.Y).ToString(Config.Culture));
+            }
             return row.ToString();
         }
     }
