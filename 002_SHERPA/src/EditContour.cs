@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using Emgu.CV;
 using Emgu.CV.Structure;
-using Emgu.CV.UI;
 
 namespace SHERPA
 {
@@ -13,19 +12,13 @@ namespace SHERPA
     /// The operations add up; the received contour is drawn red, the reworked one green.
     /// ReworkedContour is in the coordinates of the received contour.
     /// </summary>
-    public class EditContour : Form
+    public partial class EditContour : Form
     {
         private Contour<Point> _contour;
         private Contour<Point> _reworkedContour;
         private Image<Bgr, byte> _image;
         private Point _offset;
         private MemStorage _storage = new MemStorage();
-
-        private ImageBox imageBoxContour;
-        private FlowLayoutPanel flowLayoutPanelButtons;
-        private NumericUpDown numericUpDownSigma;
-        private NumericUpDown numericUpDownDiameter;
-        private ToolTip toolTipEditContour;
 
         public Contour<Point> ReworkedContour { get { return _reworkedContour; } }
 
@@ -35,69 +28,15 @@ namespace SHERPA
         /// </summary>
         public EditContour(Contour<Point> contour, Image<Bgr, byte> image, Point offset)
         {
+            InitializeComponent();
             _image = image;
             _offset = offset;
             _contour = contour;
             _reworkedContour = new ContourOperations().getSingleValidContour(contour, _storage);
-
-            toolTipEditContour = new ToolTip();
-            imageBoxContour = new ImageBox();
-            imageBoxContour.Dock = DockStyle.Fill;
-            flowLayoutPanelButtons = new FlowLayoutPanel();
-            flowLayoutPanelButtons.Dock = DockStyle.Bottom;
-            flowLayoutPanelButtons.AutoSize = true;
-            numericUpDownSigma = new NumericUpDown();
-            numericUpDownSigma.DecimalPlaces = 1;
-            numericUpDownSigma.Increment = 0.5M;
-            numericUpDownSigma.Minimum = 0.5M;
-            numericUpDownSigma.Maximum = 100;
-            numericUpDownSigma.Width = 50;
             numericUpDownSigma.Value = (decimal)Config.ContourEditSmoothSigma;
-            numericUpDownDiameter = new NumericUpDown();
-            numericUpDownDiameter.Minimum = 1;
-            numericUpDownDiameter.Maximum = 99;
-            numericUpDownDiameter.Increment = 2;
-            numericUpDownDiameter.Width = 50;
             numericUpDownDiameter.Value = Config.ContourEditOperatorDiameter;
-
-            addLabel("Sigma:");
-            flowLayoutPanelButtons.Controls.Add(numericUpDownSigma);
-            addButton("Smooth", "Gaussian smoothing of the contour points with sigma", buttonSmooth_Click);
-            addLabel("Diameter:");
-            flowLayoutPanelButtons.Controls.Add(numericUpDownDiameter);
-            addButton("Opening", "Morphological opening with a circle of this (odd) diameter: removes protrusions", buttonOpening_Click);
-            addButton("Closing", "Morphological closing with a circle of this (odd) diameter: fills notches", buttonClosing_Click);
-            addButton("Reset", "Start again from the original contour", buttonReset_Click);
-            AcceptButton = addButton("OK", "Use the reworked contour", buttonOK_Click);
-            CancelButton = addButton("Cancel", "Keep the contour as it was", buttonCancel_Click);
-
-            Controls.Add(imageBoxContour);
-            Controls.Add(flowLayoutPanelButtons);
             ClientSize = new Size(Math.Max(_image.Width, 620), _image.Height + 40);
-            StartPosition = FormStartPosition.CenterParent;
-            ShowInTaskbar = false;
-            Text = "Rework Contour";
             updateImage();
-        }
-
-        private void addLabel(string text)
-        {
-            Label label = new Label();
-            label.Text = text;
-            label.AutoSize = true;
-            label.Margin = new Padding(3, 8, 0, 0);
-            flowLayoutPanelButtons.Controls.Add(label);
-        }
-
-        private Button addButton(string text, string toolTip, EventHandler click)
-        {
-            Button button = new Button();
-            button.Text = text;
-            button.Width = 60;
-            button.Click += click;
-            toolTipEditContour.SetToolTip(button, toolTip);
-            flowLayoutPanelButtons.Controls.Add(button);
-            return button;
         }
 
         private void updateImage()
@@ -120,23 +59,6 @@ namespace SHERPA
             updateImage();
         }
 
-        private void buttonSmooth_Click(object sender, EventArgs e)
-        {
-            // the filter works on one point per pixel step of the closed curve
-            Point[] expandedContour = new ContourOperations().expandContourByBresenham(_reworkedContour.ToArray(), 0);
-            setReworkedContour(new FilterGaussian1D((double)numericUpDownSigma.Value).smoothClosedCurve(expandedContour), Point.Empty);
-        }
-
-        private void buttonOpening_Click(object sender, EventArgs e)
-        {
-            applyMorphology(true, false);
-        }
-
-        private void buttonClosing_Click(object sender, EventArgs e)
-        {
-            applyMorphology(false, true);
-        }
-
         /// <summary>
         /// Opening or closing on an image of the contour's bounding box with a margin of twice the
         /// diameter; an operation that leaves no region keeps the contour.
@@ -154,6 +76,25 @@ namespace SHERPA
                 shiftedContour, _storage, true, doOpening, doClosing, false, false, diameter, 1, box.Width, box.Height);
             if (contours.Count > 1)
                 setReworkedContour(contours[contours.Count - 1].Value.ToArray(), box.Location);
+        }
+
+        #region Event Handlers
+
+        private void buttonSmooth_Click(object sender, EventArgs e)
+        {
+            // the filter works on one point per pixel step of the closed curve
+            Point[] expandedContour = new ContourOperations().expandContourByBresenham(_reworkedContour.ToArray(), 0);
+            setReworkedContour(new FilterGaussian1D((double)numericUpDownSigma.Value).smoothClosedCurve(expandedContour), Point.Empty);
+        }
+
+        private void buttonOpening_Click(object sender, EventArgs e)
+        {
+            applyMorphology(true, false);
+        }
+
+        private void buttonClosing_Click(object sender, EventArgs e)
+        {
+            applyMorphology(false, true);
         }
 
         private void buttonReset_Click(object sender, EventArgs e)
@@ -177,5 +118,7 @@ namespace SHERPA
             DialogResult = DialogResult.Cancel;
             Close();
         }
+
+        #endregion
     }
 }

@@ -1,4 +1,3 @@
-using System.Drawing;
 using System.Windows.Forms;
 
 namespace SHERPA
@@ -16,23 +15,56 @@ namespace SHERPA
         /// </summary>
         public ShowTable(string title, string text)
         {
-            dataGridView = new DataGridView();
-            dataGridView.Dock = DockStyle.Fill;
-            dataGridView.ReadOnly = true;
-            dataGridView.AllowUserToAddRows = false;
-            dataGridView.AllowUserToDeleteRows = false;
-            dataGridView.RowHeadersVisible = false;
-            dataGridView.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.AllCells;
-            labelText = new Label();
-            labelText.Dock = DockStyle.Top;
-            labelText.AutoSize = true;
-            labelText.Padding = new Padding(3);
+            InitializeComponent();
             labelText.Text = text;
             labelText.Visible = text != "";
-            Controls.Add(dataGridView);
-            Controls.Add(labelText);
-            ClientSize = new Size(800, 500);
             Text = title;
         }
+
+        #region Windows Form Designer generated code
+
+        private void InitializeComponent()
+        {
+            this.dataGridView = new System.Windows.Forms.DataGridView();
+            this.labelText = new System.Windows.Forms.Label();
+            ((System.ComponentModel.ISupportInitialize)(this.dataGridView)).BeginInit();
+            this.SuspendLayout();
+            // 
+            // dataGridView
+            // 
+            this.dataGridView.AllowUserToAddRows = false;
+            this.dataGridView.AllowUserToDeleteRows = false;
+            this.dataGridView.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.AllCells;
+            this.dataGridView.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.dataGridView.Location = new System.Drawing.Point(0, 0);
+            this.dataGridView.Name = "dataGridView";
+            this.dataGridView.ReadOnly = true;
+            this.dataGridView.RowHeadersVisible = false;
+            this.dataGridView.Size = new System.Drawing.Size(800, 500);
+            this.dataGridView.TabIndex = 0;
+            // 
+            // labelText
+            // 
+            this.labelText.AutoSize = true;
+            this.labelText.Dock = System.Windows.Forms.DockStyle.Top;
+            this.labelText.Location = new System.Drawing.Point(0, 0);
+            this.labelText.Name = "labelText";
+            this.labelText.Padding = new System.Windows.Forms.Padding(3);
+            this.labelText.Size = new System.Drawing.Size(6, 22);
+            this.labelText.TabIndex = 1;
+            // 
+            // ShowTable
+            // 
+            this.ClientSize = new System.Drawing.Size(800, 500);
+            this.Controls.Add(this.dataGridView);
+            this.Controls.Add(this.labelText);
+            this.Name = "ShowTable";
+            ((System.ComponentModel.ISupportInitialize)(this.dataGridView)).EndInit();
+            this.ResumeLayout(false);
+            this.PerformLayout();
+
+        }
+
+        #endregion
     }
 }

@@ -1,4 +1,3 @@
-using System.Drawing;
 using System.Windows.Forms;
 
 namespace SHERPA
@@ -8,46 +7,21 @@ namespace SHERPA
     /// </summary>
     public class enterImageType : Form
     {
-        private RadioButton radioButtonBrightfield = new RadioButton();
-        private RadioButton radioButtonBrightfieldWithBorder = new RadioButton();
-        private RadioButton radioButtonDarkfield = new RadioButton();
+        private RadioButton radioButtonBrightfield;
+        private RadioButton radioButtonBrightfieldWithBorder;
+        private RadioButton radioButtonDarkfield;
+        private Button buttonOK;
+        private Button buttonCancel;
 
         public enterImageType()
         {
-            radioButtonBrightfield.Text = "Brightfield";
-            radioButtonBrightfieldWithBorder.Text = "Brightfield with border";
-            radioButtonDarkfield.Text = "Darkfield";
+            InitializeComponent();
             radioButtonBrightfield.Checked = Config.ImageType == Config.ImageTypes.Brightfield;
             radioButtonBrightfieldWithBorder.Checked = Config.ImageType == Config.ImageTypes.BrightfieldWithBorder;
             radioButtonDarkfield.Checked = Config.ImageType == Config.ImageTypes.Darkfield;
-            int y = 12;
-            foreach (RadioButton radioButton in new RadioButton[] { radioButtonBrightfield, radioButtonBrightfieldWithBorder, radioButtonDarkfield })
-            {
-                radioButton.Location = new Point(12, y);
-                radioButton.Size = new Size(200, 24);
-                Controls.Add(radioButton);
-                y += 28;
-            }
-            Button buttonOK = new Button();
-            buttonOK.Name = "buttonOK";
-            buttonOK.Text = "OK";
-            buttonOK.Location = new Point(12, y + 8);
-            buttonOK.Click += new System.EventHandler(buttonOK_Click);
-            Button buttonCancel = new Button();
-            buttonCancel.Text = "Cancel";
-            buttonCancel.Location = new Point(100, y + 8);
-            buttonCancel.DialogResult = DialogResult.Cancel;
-            Controls.Add(buttonOK);
-            Controls.Add(buttonCancel);
-            AcceptButton = buttonOK;
-            CancelButton = buttonCancel;
-            FormBorderStyle = FormBorderStyle.FixedDialog;
-            MaximizeBox = false;
-            MinimizeBox = false;
-            StartPosition = FormStartPosition.CenterParent;
-            ClientSize = new Size(224, y + 44);
-            Text = "Configure Image Type";
         }
+
+        #region Event Handlers
 
         private void buttonOK_Click(object sender, System.EventArgs e)
         {
@@ -60,5 +34,82 @@ namespace SHERPA
             DialogResult = DialogResult.OK;
             Close();
         }
+
+        #endregion
+
+        #region Windows Form Designer generated code
+
+        private void InitializeComponent()
+        {
+            this.radioButtonBrightfield = new System.Windows.Forms.RadioButton();
+            this.radioButtonBrightfieldWithBorder = new System.Windows.Forms.RadioButton();
+            this.radioButtonDarkfield = new System.Windows.Forms.RadioButton();
+            this.buttonOK = new System.Windows.Forms.Button();
+            this.buttonCancel = new System.Windows.Forms.Button();
+            this.SuspendLayout();
+            // 
+            // radioButtonBrightfield
+            // 
+            this.radioButtonBrightfield.Location = new System.Drawing.Point(12, 12);
+            this.radioButtonBrightfield.Name = "radioButtonBrightfield";
+            this.radioButtonBrightfield.Size = new System.Drawing.Size(200, 24);
+            this.radioButtonBrightfield.TabIndex = 0;
+            this.radioButtonBrightfield.Text = "Brightfield";
+            // 
+            // radioButtonBrightfieldWithBorder
+            // 
+            this.radioButtonBrightfieldWithBorder.Location = new System.Drawing.Point(12, 40);
+            this.radioButtonBrightfieldWithBorder.Name = "radioButtonBrightfieldWithBorder";
+            this.radioButtonBrightfieldWithBorder.Size = new System.Drawing.Size(200, 24);
+            this.radioButtonBrightfieldWithBorder.TabIndex = 1;
+            this.radioButtonBrightfieldWithBorder.Text = "Brightfield with border";
+            // 
+            // radioButtonDarkfield
+            // 
+            this.radioButtonDarkfield.Location = new System.Drawing.Point(12, 68);
+            this.radioButtonDarkfield.Name = "radioButtonDarkfield";
+            this.radioButtonDarkfield.Size = new System.Drawing.Size(200, 24);
+            this.radioButtonDarkfield.TabIndex = 2;
+            this.radioButtonDarkfield.Text = "Darkfield";
+            // 
+            // buttonOK
+            // 
+            this.buttonOK.Location = new System.Drawing.Point(12, 104);
+            this.buttonOK.Name = "buttonOK";
+            this.buttonOK.Size = new System.Drawing.Size(75, 23);
+            this.buttonOK.TabIndex = 3;
+            this.buttonOK.Text = "OK";
+            this.buttonOK.Click += new System.EventHandler(this.buttonOK_Click);
+            // 
+            // buttonCancel
+            // 
+            this.buttonCancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+            this.buttonCancel.Location = new System.Drawing.Point(100, 104);
+            this.buttonCancel.Name = "buttonCancel";
+            this.buttonCancel.Size = new System.Drawing.Size(75, 23);
+            this.buttonCancel.TabIndex = 4;
+            this.buttonCancel.Text = "Cancel";
+            // 
+            // enterImageType
+            // 
+            this.AcceptButton = this.buttonOK;
+            this.CancelButton = this.buttonCancel;
+            this.ClientSize = new System.Drawing.Size(224, 140);
+            this.Controls.Add(this.radioButtonBrightfield);
+            this.Controls.Add(this.radioButtonBrightfieldWithBorder);
+            this.Controls.Add(this.radioButtonDarkfield);
+            this.Controls.Add(this.buttonOK);
+            this.Controls.Add(this.buttonCancel);
+            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
+            this.MaximizeBox = false;
+            this.MinimizeBox = false;
+            this.Name = "enterImageType";
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+            this.Text = "Configure Image Type";
+            this.ResumeLayout(false);
+
+        }
+
+        #endregion
     }
 }
