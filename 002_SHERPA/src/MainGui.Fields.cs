@@ -22,6 +22,8 @@ namespace SHERPA
         // sort state of the contour grid
         private DataGridViewColumn oldDataGridViewContourDataSortingColumn;
         private ListSortDirection dataGridViewContourDataSortingDirection;
+        // rows selected when the right button went down, before Mono's grid selects the clicked row
+        private DataGridViewRow[] contourRowsSelectedAtRightClick = new DataGridViewRow[0];
 
         // names of the grid columns holding text instead of numbers, set in MainGui_Load
         private string[] dataGridViewTemplateDataColumsWithTextData;

@@ -495,7 +495,13 @@ namespace SHERPA
             }
             else if (e.ColumnIndex == dataGridViewContourData.Columns["Export"].Index && e.Button == MouseButtons.Right)
             {
-                // Mono's grid does not open a column's context menu itself.
+                // Mono's grid does not open a column's context menu itself, and the menu's
+                // "selected" entries act on the rows selected before the click.
+                dataGridViewContourData.ClearSelection();
+                foreach (DataGridViewRow row in contourRowsSelectedAtRightClick)
+                {
+                    row.Selected = true;
+                }
                 dataGridViewContourData.Columns["Export"].ContextMenuStrip.Show(Cursor.Position);
             }
             else if (e.ColumnIndex == dataGridViewContourData.Columns["Export"].Index)
@@ -507,6 +513,15 @@ namespace SHERPA
                     dataGridViewContourData.Rows[e.RowIndex].Cells["Export"].Value = true;
                 else
                     dataGridViewContourData.Rows[e.RowIndex].Cells["Export"].Value = false;
+            }
+        }
+
+        private void dataGridViewContourData_CellMouseDown(object sender, DataGridViewCellMouseEventArgs e)
+        {
+            if (e.Button == MouseButtons.Right)
+            {
+                contourRowsSelectedAtRightClick = new DataGridViewRow[dataGridViewContourData.SelectedRows.Count];
+                dataGridViewContourData.SelectedRows.CopyTo(contourRowsSelectedAtRightClick, 0);
             }
         }
 

@@ -342,6 +342,7 @@ namespace SHERPA
             oldDataGridViewContourDataSortingColumn = dataGridViewContourData.Columns["RankingIndex"];
 
             dataGridViewContourData.CellMouseClick += new DataGridViewCellMouseEventHandler(dataGridViewContourData_CellMouseClick);
+            dataGridViewContourData.CellMouseDown += new DataGridViewCellMouseEventHandler(dataGridViewContourData_CellMouseDown);
             dataGridViewContourData.CellDoubleClick += new DataGridViewCellEventHandler(dataGridViewContourData_CellDoubleClick);
             dataGridViewContourData.ColumnHeaderMouseClick += new DataGridViewCellMouseEventHandler(dataGridViewContourData_ColumnHeaderMouseClick);
 

@@ -193,20 +193,24 @@ namespace SHERPA.Tests
             call(gui, "dataGridViewContourData_ColumnHeaderMouseClick", g, header);
             Assert.True(area(0) > area(1));
 
-            // a right click on an Export cell opens the column's menu and marks nothing, a left click marks
+            // a right click on an Export cell opens the column's menu for the rows selected before it
+            // (Mono's grid selects the clicked row in between) and marks nothing, a left click marks
             Func<MouseButtons, DataGridViewCellMouseEventArgs> click = button => new DataGridViewCellMouseEventArgs(g.Columns["Export"].Index, 1, 0, 0, new MouseEventArgs(button, 1, 0, 0, 0));
+            g.ClearSelection();
+            g.Rows[0].Selected = true;
+            call(gui, "dataGridViewContourData_CellMouseDown", g, click(MouseButtons.Right));
+            g.Rows[0].Selected = false;
+            g.Rows[1].Selected = true;
             call(gui, "dataGridViewContourData_CellMouseClick", g, click(MouseButtons.Right));
             Assert.True(g.Columns["Export"].ContextMenuStrip.Visible);
             g.Columns["Export"].ContextMenuStrip.Close();
-            Assert.Equal(false, g.Rows[1].Cells["Export"].Value);
+            Assert.Equal(new[] { true, false }, new[] { g.Rows[0].Selected, g.Rows[1].Selected });
+            call(gui, "markSelectedContoursForExportToolStripMenuItem_Click", null, EventArgs.Empty);
+            Assert.Equal(new object[] { true, false }, new[] { g.Rows[0].Cells["Export"].Value, g.Rows[1].Cells["Export"].Value });
             call(gui, "dataGridViewContourData_CellMouseClick", g, click(MouseButtons.Left));
             Assert.Equal(true, g.Rows[1].Cells["Export"].Value);
 
             g.ClearSelection();
-            g.Rows[0].Selected = true;
-            call(gui, "markSelectedContoursForExportToolStripMenuItem_Click", null, EventArgs.Empty);
-            Assert.Equal(true, g.Rows[0].Cells["Export"].Value);
-            g.Rows[0].Selected = false;
             g.Rows[1].Selected = true;
             call(gui, "unmarkSelectedContoursForExportToolStripMenuItem_Click", null, EventArgs.Empty);
             Assert.Equal(new object[] { true, false }, new[] { g.Rows[0].Cells["Export"].Value, g.Rows[1].Cells["Export"].Value });
