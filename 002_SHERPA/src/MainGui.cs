@@ -634,7 +634,7 @@ namespace SHERPA
             }
             else if (e.ColumnIndex == dataGridViewContourData.Columns["Export"].Index)
             {
-                // A double click on Export only toggles the checkbox through CellClick and must
+                // A double click on Export only toggles the checkbox through CellMouseClick and must
                 // not open the contour window.
                 return;
             }
