@@ -319,7 +319,8 @@ namespace SHERPA
         }
 
         /// <summary>
-        /// Force Convexity changed: matching again, skipping non-convex templates if it is on.
+        /// Matching again against the templates now loaded, skipping non-convex templates if Force
+        /// Convexity is on.
         /// </summary>
         public static void recalculateContourMatches(List<ContourDataItem> contourDataList, List<TemplateDataItem> templateDataList, ProgressBar progressBar)
         {

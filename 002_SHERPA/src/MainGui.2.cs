@@ -395,9 +395,6 @@ namespace SHERPA
                 }
                 else
                 {
-                    // Reloads the thresholds so the repopulated grid applies the values now in the
-                    // textboxes.
-                    readContourAnalyzigSettingsFromTextboxes();
                     DataHandling.populateContourDataGridView(dataGridViewContourData, contourDataList, imageDataList, templateDataList, checkBoxUseConvexityForContourAnalysis.Checked, checkBoxForceConvexityForAnalysis.Checked, checkBoxShowHeuristicDescriptors.Checked, progressBarContours);
                 }
             }
