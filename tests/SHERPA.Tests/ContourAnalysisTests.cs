@@ -20,8 +20,8 @@ namespace SHERPA.Tests
     {
         static string save(Bitmap bitmap, string extension)
         {
-            string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + extension);
-            bitmap.Save(file, extension == ".tif" ? System.Drawing.Imaging.ImageFormat.Tiff : System.Drawing.Imaging.ImageFormat.Png);
+            string file = DataHandling.GetTempFileName(extension);
+            bitmap.Save(file, extension == "tif" ? System.Drawing.Imaging.ImageFormat.Tiff : System.Drawing.Imaging.ImageFormat.Png);
             bitmap.Dispose();
             return file;
         }
@@ -39,7 +39,7 @@ namespace SHERPA.Tests
                 g.FillRectangle(brush, 30, 70, 150, 60);
                 g.FillEllipse(brush, 220, 70, 150, 60);
             }
-            return save(bitmap, ".png");
+            return save(bitmap, "png");
         }
 
         static string makeTemplate(bool rectangle = false)
@@ -53,7 +53,7 @@ namespace SHERPA.Tests
                 else
                     g.FillEllipse(Brushes.Black, 50, 50, 150, 60);
             }
-            return save(bitmap, ".tif");
+            return save(bitmap, "tif");
         }
 
         /// <summary>

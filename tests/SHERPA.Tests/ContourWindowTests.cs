@@ -21,7 +21,7 @@ namespace SHERPA.Tests
         /// </summary>
         static string makeValve(bool notch)
         {
-            string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".png");
+            string file = DataHandling.GetTempFileName("png");
             using (Bitmap bitmap = new Bitmap(400, 240))
             using (Graphics g = Graphics.FromImage(bitmap))
             using (Brush valve = new SolidBrush(Color.FromArgb(120, 120, 120)))

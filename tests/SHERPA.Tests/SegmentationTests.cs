@@ -25,7 +25,7 @@ namespace SHERPA.Tests
             Config.setToDefaults();
             Config.ImageType = imageType;
             bool dark = imageType != Config.ImageTypes.Darkfield;
-            string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".png");
+            string file = DataHandling.GetTempFileName("png");
             using (Bitmap bitmap = new Bitmap(160, 120))
             using (Graphics g = Graphics.FromImage(bitmap))
             {
@@ -117,7 +117,7 @@ namespace SHERPA.Tests
         [Fact]
         public void ImageLargerThanTheWindowIsPaintedAtOnce()
         {
-            string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".png");
+            string file = DataHandling.GetTempFileName("png");
             using (Bitmap bitmap = new Bitmap(1600, 1200))
             {
                 using (Graphics g = Graphics.FromImage(bitmap))

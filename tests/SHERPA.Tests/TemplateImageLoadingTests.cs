@@ -17,7 +17,7 @@ namespace SHERPA.Tests
         /// </summary>
         static string makeTemplate(int side)
         {
-            string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".tif");
+            string file = DataHandling.GetTempFileName("tif");
             using (Bitmap bitmap = new Bitmap(side + 100, side + 80))
             using (Graphics g = Graphics.FromImage(bitmap))
             {
@@ -30,7 +30,7 @@ namespace SHERPA.Tests
 
         static string makeTextFile()
         {
-            string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".tif");
+            string file = DataHandling.GetTempFileName("tif");
             File.WriteAllText(file, "no image");
             return file;
         }
@@ -88,7 +88,7 @@ namespace SHERPA.Tests
         public void ConvexityThresholdsDecideWhetherATemplateIsConvex()
         {
             MainGui gui = loadedMainWindow();
-            string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".png");
+            string file = DataHandling.GetTempFileName("png");
             using (Bitmap bitmap = new Bitmap(200, 200))
             using (Graphics g = Graphics.FromImage(bitmap))
             {

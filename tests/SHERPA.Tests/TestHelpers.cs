@@ -42,7 +42,7 @@ namespace SHERPA.Tests
         /// </summary>
         public static MainGui loadedMainWindow(string config = null)
         {
-            config = config ?? Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".dmini");
+            config = config ?? DataHandling.GetTempFileName("dmini");
             Config.setToDefaults();
             Config.writeConfig(config);
             MainGui gui = new MainGui();
