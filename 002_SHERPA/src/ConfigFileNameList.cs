@@ -20,8 +20,7 @@ namespace SHERPA
 
         private List<string> _lastConfigFiles = new List<string>(); // List to store the last config-files, that were opened
         /// <summary>
-        /// The folder under LocalApplicationData is never created here, so File.Open with
-        /// FileMode.Create throws if it is missing and writeConfigFilesList then returns false.
+        /// writeConfigFilesList creates the folder under LocalApplicationData if it is missing.
         /// </summary>
         private string _filenameConfig = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData) + "\\SHERPA\\lastconfigfiles.ini"; // directory and file for list
 
@@ -67,7 +66,8 @@ namespace SHERPA
             // UnauthorizedAccessException, still propagate to the caller.
             try
             {
-                // open or create config file
+                // open or create config file, in a folder created first if missing
+                Directory.CreateDirectory(Path.GetDirectoryName(_filenameConfig));
                 using (Stream stream = File.Open(_filenameConfig, FileMode.Create))
                 {
                     BinaryFormatter bformatter = new BinaryFormatter();

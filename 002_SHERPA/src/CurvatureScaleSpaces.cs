@@ -83,10 +83,10 @@ namespace SHERPA
                 }
                 else if (n - i > x.Length - 1)
                 {
-                    // Past the end an open curve reads x[n + i], and a closed one wraps back to
-                    // the start.
+                    // Past the end an open curve is mirrored about its last point, and a closed
+                    // one wraps back to the start.
                     if (isOpen)
-                        xval = x[n + i];
+                        xval = x[2 * (x.Length - 1) - (n - i)];
                     else
                         xval = x[(n - i) - x.Length];
                 }

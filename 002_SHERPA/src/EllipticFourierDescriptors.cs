@@ -406,6 +406,7 @@ namespace SHERPA
                 // Stays 0 when no contour is found in the drawn image.
                 _smoothedPerimeterRatio = smoothedPerimeter / _contour.Perimeter;
 
+                segmentedImageWoutHoles.Dispose();
                 segmentedImageWoutHoles = null;
                 smoothedContour = null;
                 smoothedContourPoints = null;
@@ -543,9 +544,10 @@ namespace SHERPA
 
                     for (int a = 0; a < n; a++)
                     {
-                        double temp = a * d * i;
-                        x += _EFDs[a].an * Math.Cos(temp) + _EFDs[a].cn * Math.Sin(temp);
-                        y += _EFDs[a].bn * Math.Cos(temp) + _EFDs[a].dn * Math.Sin(temp);
+                        // list index a holds harmonic a + 1; an and bn give x, cn and dn give y
+                        double temp = (a + 1) * d * i;
+                        x += _EFDs[a].an * Math.Cos(temp) + _EFDs[a].bn * Math.Sin(temp);
+                        y += _EFDs[a].cn * Math.Cos(temp) + _EFDs[a].dn * Math.Sin(temp);
                     }
 
                     // Convert.ToInt16 throws OverflowException for coordinates outside the Int16
@@ -579,8 +581,8 @@ namespace SHERPA
 
             double matchingError = 0;
 
-            // Begins at the third harmonic, since the first is fixed by normalisation.
-            for (int a = 2; a < commonEFDs; a++)
+            // Begins at the second harmonic, since the first is fixed by normalisation.
+            for (int a = 1; a < commonEFDs; a++)
             {
                 matchingError += Math.Pow(_EFDs[a].an_invariant - EFDsToCompare[a].an_invariant, 2);
                 matchingError += Math.Pow(_EFDs[a].bn_invariant - EFDsToCompare[a].bn_invariant, 2);

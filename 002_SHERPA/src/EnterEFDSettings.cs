@@ -64,10 +64,17 @@ namespace SHERPA
 
         private void buttonOK_Click(object sender, EventArgs e)
         {
-            // Empty or non-integer text throws a FormatException, and an out-of-range value throws
-            // an OverflowException. In both cases the setting is not written and the dialog stays
-            // open.
-            Config.NumberOfFrequenciesForEFD = Convert.ToInt32(textBoxEFDs.Text, Config.Culture);
+            // Empty or non-integer text, or an out-of-range value, is reported; the setting is not
+            // written and the dialog stays open.
+            try
+            {
+                Config.NumberOfFrequenciesForEFD = Convert.ToInt32(textBoxEFDs.Text, Config.Culture);
+            }
+            catch
+            {
+                MessageBox.Show("Parameter out of Range detected!");
+                return;
+            }
 
             // Set before Close so ShowDialog returns OK to the caller.
             DialogResult = DialogResult.OK;

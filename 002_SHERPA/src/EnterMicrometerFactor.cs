@@ -19,7 +19,14 @@ namespace SHERPA
             else DataHandling.checkTextboxInputForFloat(sender, e);
         }
 
-        private void buttonOK_Click (object sender, System.EventArgs e) {Config.PixelsFor100Micrometers = System.Convert.ToDouble(this.textBox100MicroMeters.Text, Config.Culture);
+        /// <summary>
+        /// Text that is no number, such as an empty box, is reported and the dialog stays open.
+        /// </summary>
+        private void buttonOK_Click (object sender, System.EventArgs e) {try {Config.PixelsFor100Micrometers = System.Convert.ToDouble(this.textBox100MicroMeters.Text, Config.Culture);
+            }
+            catch {System.Windows.Forms.MessageBox.Show("Parameter out of Range detected!");
+                return;
+            }
             this.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.Close();
         }

@@ -626,8 +626,10 @@ namespace SHERPA
                 textBoxExamineInnerArea.Text = "0";
             }
 
-            // Parsed as Int16 with the current culture, unlike the Config.Culture parse elsewhere.
-            int inne = Convert.ToInt16(textBoxExamineInnerArea.Text);
+            // Text that is no number, such as pasted letters, is left for the analysis to report.
+            int inne;
+            if (!int.TryParse(textBoxExamineInnerArea.Text, out inne))
+                return;
             if (inne > 100)
             {
                 inne = 100;

@@ -427,7 +427,10 @@ namespace SHERPA
             extendedContour contour = contourDataList[contourDataID].Contour;
 
             ShowContour newWindow = new ShowContour (dataGridViewContourData, dataGridViewContourID, contourDataList, imageDataList, templateDataList, tL);
-            newWindow.ShowDialog();
+            // A window whose image could not be loaded has closed itself already.
+            if (!newWindow.IsDisposed)
+                newWindow.ShowDialog();
+            newWindow.Dispose();
         }
 
         /// <summary>

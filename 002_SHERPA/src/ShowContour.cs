@@ -198,10 +198,12 @@ namespace SHERPA
             _contour = _contourDataList[_contourDataID].Contour;
             _fileName = _imageDataList[_imageDataID].FilePath;
             _imageOffset = _imageDataList[_imageDataID].TopLeftPoint;
-            // If the image cannot be loaded, the form is closed. The cropping code below still
-            // runs in that case.
+            // If the image cannot be loaded, the form is closed and nothing more is prepared.
             if (!this.loadImage(out _originalImage, _fileName))
+            {
                 Close();
+                return;
+            }
             this.Text = "Contour: " + _fileName;
             this.setLabelText(_fileName);
  

@@ -42,7 +42,10 @@ namespace SHERPA.Tests
             return save(bitmap, "png");
         }
 
-        static string makeTemplate(bool rectangle = false)
+        /// <summary>
+        /// egg: the ellipse with a second harmonic, x = 75 cos t + 6 cos 2t, y = 30 sin t
+        /// </summary>
+        static string makeTemplate(bool rectangle = false, bool egg = false)
         {
             Bitmap bitmap = new Bitmap(250, 160);
             using (Graphics g = Graphics.FromImage(bitmap))
@@ -50,6 +53,9 @@ namespace SHERPA.Tests
                 g.Clear(Color.White);
                 if (rectangle)
                     g.FillRectangle(Brushes.Black, 50, 50, 150, 60);
+                else if (egg)
+                    g.FillPolygon(Brushes.Black, Enumerable.Range(0, 720).Select(i => i * Math.PI / 360)
+                        .Select(t => new PointF((float)(125 + 75 * Math.Cos(t) + 6 * Math.Cos(2 * t)), (float)(80 + 30 * Math.Sin(t)))).ToArray());
                 else
                     g.FillEllipse(Brushes.Black, 50, 50, 150, 60);
             }
@@ -130,6 +136,11 @@ namespace SHERPA.Tests
             Assert.Same(MainGui.styleForLightGreen, ellipse.Cells["EFDMatch"].Style);
             Assert.Same(MainGui.styleForLightRed, rectangle.Cells["EFDMatch"].Style);
             Assert.Equal((ellipseItem.Area * Config.PixelsToMicrometersFactor * Config.PixelsToMicrometersFactor).ToString("F3", Config.Culture), ellipse.Cells["Area"].Value);
+
+            // an egg differs from the ellipse in the second harmonic, which the match compares
+            var egg = new List<TemplateDataItem>();
+            DataHandling.populateTemplateDataList(egg, new[] { makeTemplate(egg: true) }, null, new CancellationTokenSource());
+            Assert.True(ellipseItem.EFDs.matchEFD(egg[0].EFDs.EFDS, 0) > Config.ContourEFDsMatchMax);
         }
 
         [Fact]
@@ -170,6 +181,10 @@ namespace SHERPA.Tests
             analyze(gui);
             Assert.Same(found, contours(gui));
             Assert.Equal(1, contours(gui)[(int)grid(gui).Rows[0].Cells["ContourId"].Value].BestEFDMatchingTemplateDataListIndex);
+
+            // pasted text that is no number leaves the inner area for the analysis to report
+            ((TextBox)field(gui, "textBoxExamineInnerArea")).Text = "a";
+            ((TextBox)field(gui, "textBoxExamineInnerArea")).Text = "100";
 
             // an area maximum below the rectangle's area (about 91 µm²) segments again without it
             Config.ContourAreaMax = 80;

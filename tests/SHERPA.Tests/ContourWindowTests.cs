@@ -93,6 +93,10 @@ namespace SHERPA.Tests
                 Assert.InRange((x + images[0].TopLeftPoint.X - 50) % 12, 1, 4);
                 Assert.Equal(new Bgr(Color.Yellow), shown[y + edge.Y + 4, x + edge.X]);
             }
+
+            // the image file is gone: the window closes itself and is not shown
+            File.Delete(images[0].FilePath);
+            Assert.True(contourWindow(gui).IsDisposed);
         }
 
         /// <summary>
