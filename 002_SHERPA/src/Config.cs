@@ -255,6 +255,7 @@ namespace SHERPA
 
             string sDir = Path.GetDirectoryName(configFileName);
             
+            XmlWriter writer = null;
             try
             {
                 // Creates the profile subfolder on first save, because XmlWriter.Create does not
@@ -264,7 +265,7 @@ namespace SHERPA
                 XmlWriterSettings settings = new XmlWriterSettings();
                 settings.Indent = true;
                 settings.IndentChars = "  ";
-                XmlWriter writer = XmlWriter.Create(configFileName, settings);
+                writer = XmlWriter.Create(configFileName, settings);
                 writer.WriteStartDocument();
                 writer.WriteStartElement("Configuration");
                 // all miscellaneous settings
@@ -384,6 +385,12 @@ namespace SHERPA
             {
                 MessageBox.Show("Error on saving configuration data:\n" + ex.Message);
                 return false;
+            }
+            finally
+            {
+                // Closed on every path, like the reader in readConfig, so a failed write does not
+                // leave the file locked; after a successful write it is closed already.
+                if (writer != null) writer.Close();
             }
 
             return true;

@@ -75,10 +75,9 @@ namespace SHERPA
         public FileSelector(string initialDirectory, DataTypes dataType)
             : this()
         {
-            // InitialDirectory is set while DataType is still anything, so its setter writes
-            // Config.FilenameAnything, not the slot for dataType.
-            this.InitialDirectory = initialDirectory;
+            // DataType is set first, so the InitialDirectory setter writes the slot for dataType.
             this.DataType = dataType;
+            this.InitialDirectory = initialDirectory;
         }
 
         public FileSelector(string initialDirectory, SelectionModes selectionMode)
@@ -90,10 +89,9 @@ namespace SHERPA
         public FileSelector(string initialDirectory, SelectionModes selectionMode, DataTypes dataType)
             : this(selectionMode)
         {
-            // InitialDirectory is set while DataType is still anything, so its setter writes
-            // Config.FilenameAnything, not the slot for dataType.
-            this.InitialDirectory = initialDirectory;
+            // DataType is set first, so the InitialDirectory setter writes the slot for dataType.
             this.DataType = dataType;
+            this.InitialDirectory = initialDirectory;
         }
 
         public SelectionModes SelectionMode

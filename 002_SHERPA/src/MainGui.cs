@@ -348,6 +348,7 @@ namespace SHERPA
             }
             catch (Exception ex)
             {
+                this.Cursor = Cursors.Default;
                 MessageBox.Show("Error: Could not read image data file(s) from disk. Original error:\n" + ex.Message);
                 // The saved folder is reset only on failure. This keeps InitialDirectory from
                 // pointing at a path that just failed.
@@ -746,9 +747,9 @@ namespace SHERPA
                         e.SortResult = RowIndex1.CompareTo(RowIndex2);
                     else
                     {
-                        // RankingIndex is compared as a string, so "10" sorts before "9".
+                        // RankingIndex is compared as a number, so 9 sorts before 10.
                         if (e.SortResult == 0)
-                            e.SortResult = dataGridViewContourData.Rows[e.RowIndex1].Cells["RankingIndex"].Value.ToString().CompareTo(dataGridViewContourData.Rows[e.RowIndex2].Cells["RankingIndex"].Value.ToString());
+                            e.SortResult = Convert.ToInt32(dataGridViewContourData.Rows[e.RowIndex1].Cells["RankingIndex"].Value).CompareTo(Convert.ToInt32(dataGridViewContourData.Rows[e.RowIndex2].Cells["RankingIndex"].Value));
                         // The last tie-breaker is the EFD match value from the data list, which is
                         // not necessarily shown in the clicked column.
                         if (e.SortResult == 0)
@@ -762,7 +763,7 @@ namespace SHERPA
                         e.SortResult = double.Parse(e.CellValue1.ToString(), Config.Culture).CompareTo(double.Parse(e.CellValue2.ToString(), Config.Culture));
                         // sort further, if e.SortResult == 0, use ranking index
                         if (e.SortResult == 0 && e.Column.Name != "RankingIndex")
-                            e.SortResult = dataGridViewContourData.Rows[e.RowIndex1].Cells["RankingIndex"].Value.ToString().CompareTo(dataGridViewContourData.Rows[e.RowIndex2].Cells["RankingIndex"].Value.ToString());
+                            e.SortResult = Convert.ToInt32(dataGridViewContourData.Rows[e.RowIndex1].Cells["RankingIndex"].Value).CompareTo(Convert.ToInt32(dataGridViewContourData.Rows[e.RowIndex2].Cells["RankingIndex"].Value));
                         if (e.SortResult == 0)
                             e.SortResult = contourDataList[RowIndex1].BestMatchOfEFDs.CompareTo(contourDataList[RowIndex2].BestMatchOfEFDs);
                     }
@@ -772,7 +773,7 @@ namespace SHERPA
                         // order. This matches the template grid.
                         e.SortResult = e.CellValue2.ToString().CompareTo(e.CellValue1.ToString());
                         if (e.SortResult == 0)
-                            e.SortResult = dataGridViewContourData.Rows[e.RowIndex1].Cells["RankingIndex"].Value.ToString().CompareTo(dataGridViewContourData.Rows[e.RowIndex2].Cells["RankingIndex"].Value.ToString());
+                            e.SortResult = Convert.ToInt32(dataGridViewContourData.Rows[e.RowIndex1].Cells["RankingIndex"].Value).CompareTo(Convert.ToInt32(dataGridViewContourData.Rows[e.RowIndex2].Cells["RankingIndex"].Value));
                         if (e.SortResult == 0)
                             e.SortResult = dataGridViewContourData.Rows[e.RowIndex1].Cells["QualityIndicators"].Value.ToString().CompareTo(dataGridViewContourData.Rows[e.RowIndex2].Cells["QualityIndicators"].Value.ToString());
                         if (e.SortResult == 0)

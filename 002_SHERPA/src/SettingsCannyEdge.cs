@@ -149,6 +149,7 @@ namespace SHERPA
             imgToProcess.ROI = _imageRect;
             
             Image<Gray, Byte> resultImg = Segmentation.doCannyEdge(imgToProcess, DenoiseFilterType, DenoisingDiameter, ThresholdStartEdges, ThresholdTraceEdges, SobelDiameter);
+            imgToProcess.Dispose();
 
             _imageShowForm.setToImage(resultImg, "Processed with Canny-Edge-Detection");
         }
@@ -172,6 +173,8 @@ namespace SHERPA
             Image<Gray, Byte> resultImg = Segmentation.doCannyEdge(imgToProcess, DenoiseFilterType, DenoisingDiameter, ThresholdStartEdges, ThresholdTraceEdges, SobelDiameter);
 
             showContours(resultImg);
+            imgToProcess.Dispose();
+            resultImg.Dispose();
         }
     }
 }

@@ -49,6 +49,7 @@ namespace SHERPA
 
             // Equalization plus Otsu thresholding over the ROI yields a binary gray image.
             Image<Gray, Byte> resultImg = Segmentation.doHistogramEqualization(imgToProcess, DenoiseFilterType, DenoisingDiameter);
+            imgToProcess.Dispose();
          
             _imageShowForm.setToImage(resultImg, "Processed with Histogram Equalization plus Otsu\'s Thresholding");
         }
@@ -69,6 +70,8 @@ namespace SHERPA
             Image<Gray, Byte> resultImg = Segmentation.doHistogramEqualization(imgToProcess, DenoiseFilterType, DenoisingDiameter);
 
             showContours(resultImg);
+            imgToProcess.Dispose();
+            resultImg.Dispose();
         }
     }
 }

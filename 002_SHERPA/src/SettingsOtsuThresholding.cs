@@ -43,6 +43,7 @@ namespace SHERPA
             imgToProcess.ROI = _imageRect;
 
             Image<Gray, Byte> resultImg = Segmentation.doOtsuThresholding(imgToProcess, DenoiseFilterType, DenoisingDiameter);
+            imgToProcess.Dispose();
                        
             _imageShowForm.setToImage(resultImg, "Processed with Otsu\'s Thresholding");
         }
@@ -65,6 +66,7 @@ namespace SHERPA
             {
                 showContours(resultImg);
             }
+            imgToProcess.Dispose();
         }        
     }
 }

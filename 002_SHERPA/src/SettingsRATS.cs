@@ -175,6 +175,7 @@ namespace SHERPA
 
             Rats demo = new Rats();
             Emgu.CV.Image<Emgu.CV.Structure.Gray,byte> MatResult = demo.doRats(imgCam, DenoiseFilterType, DenoisingDiameter, SigmaCurrent, Pow);
+            imgCam.Dispose();
             _imageShowForm.setToImage(MatResult, "Processed with RATS, σ = " + SigmaCurrent.ToString());
         }
         protected override void saveSettingsToConfig()
@@ -211,6 +212,8 @@ namespace SHERPA
             // of the result.
             Emgu.CV.Image<Emgu.CV.Structure.Gray, byte> segmenationResult = demo.doRats(imgCam, DenoiseFilterType, DenoisingDiameter, SigmaCurrent, Pow);
             showContours(segmenationResult);
+            imgCam.Dispose();
+            segmenationResult.Dispose();
             _imageShowForm.addLabelText(", RATS with Sigma = " + SigmaCurrent.ToString());
         }
 
