@@ -110,6 +110,9 @@ namespace SHERPA
 
                     updateIDsToCurrentContour();
                     prepareImages();
+                    // the image could not be loaded and the window is closing
+                    if (_originalImage == null)
+                        return;
                     updateImage();
                     setFormSize();
                     this.Height = _windowheight;

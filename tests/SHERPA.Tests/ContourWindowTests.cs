@@ -94,8 +94,11 @@ namespace SHERPA.Tests
                 Assert.Equal(new Bgr(Color.Yellow), shown[y + edge.Y + 4, x + edge.X]);
             }
 
-            // the image file is gone: the window closes itself and is not shown
+            // the image file is gone: the window closes itself on the way to the contour, and a new
+            // one is not shown
             File.Delete(images[0].FilePath);
+            call(window, "set_DataGridViewContourDataIndex", 0);
+            Assert.True(window.IsDisposed);
             Assert.True(contourWindow(gui).IsDisposed);
         }
 
