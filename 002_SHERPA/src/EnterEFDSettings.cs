@@ -64,17 +64,15 @@ namespace SHERPA
 
         private void buttonOK_Click(object sender, EventArgs e)
         {
-            // Empty or non-integer text, or an out-of-range value, is reported; the setting is not
-            // written and the dialog stays open.
-            try
-            {
-                Config.NumberOfFrequenciesForEFD = Convert.ToInt32(textBoxEFDs.Text, Config.Culture);
-            }
-            catch
+            // Empty or non-integer text, an out-of-range value or fewer than one harmonic is
+            // reported; the setting is not written and the dialog stays open.
+            int numberOfFrequencies;
+            if (!int.TryParse(textBoxEFDs.Text, System.Globalization.NumberStyles.Integer, Config.Culture, out numberOfFrequencies) || numberOfFrequencies < 1)
             {
                 MessageBox.Show("Parameter out of Range detected!");
                 return;
             }
+            Config.NumberOfFrequenciesForEFD = numberOfFrequencies;
 
             // Set before Close so ShowDialog returns OK to the caller.
             DialogResult = DialogResult.OK;
